@@ -1,0 +1,8 @@
+using Pelmeto.Utils;
+
+internal sealed class CoreUtilityShell : ConvertHelper
+{
+    public CoreUtilityShell()
+    {
+    }
+}
