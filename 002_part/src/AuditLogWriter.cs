@@ -14,7 +14,7 @@ public sealed class AuditLogWriter : MsSqlU
             if (operacja == eOperacje.Dodaj || operacja == eOperacje.Powiel)
             {
                 string cmd = "select top 1 " + a.zb(tabela) + " from "
-                + tabela;
+                + tabela + " order by " + a.zb(tabela) + " desc";
                 idWiersza1 = MsSqlU.ExeComToString(cmd);
             }
 

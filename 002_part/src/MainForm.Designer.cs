@@ -151,6 +151,7 @@ public sealed partial class MainForm : FrmStandart
             gridView.CustomSummaryCalculate += CalculateCustomSummary;
             gridView.RowCellClick += ActivateOnLeftClick;
             gridView.CellMerge += MergeEqualCells;
+            gridView.PopupMenuShowing += AddPopupMenuItems;
 
             detailView = new GridView();
             this.mainGrid.ViewCollection.Add(detailView);

@@ -1,0 +1,7 @@
+namespace Pelmeto.Utils
+{
+    /// <summary>Bazowa klasa narzędzi logicznych (rozszerzana przez program)</summary>
+    public class LogiU
+    {
+    }
+}

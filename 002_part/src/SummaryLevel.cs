@@ -1,0 +1,8 @@
+/// <summary>
+/// Poziom podsumowania w zestawieniu: pozycje szczegółowe albo suma
+/// </summary>
+public enum SummaryLevel
+{
+	Detail,
+	Total
+}
