@@ -63,3 +63,21 @@ public class Pomoc : IDisposable
         timer.Dispose();
     }
 }
+
+public static class Refleksja
+{
+    const System.Reflection.BindingFlags Wszystkie = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Static
+        | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic;
+
+    /// <summary>Pole obiektu (także prywatne), np. kontrolka okna</summary>
+    public static T Pole<T>(this object o, string nazwa)
+    {
+        return (T)o.GetType().GetField(nazwa, Wszystkie).GetValue(o);
+    }
+
+    /// <summary>Metoda obiektu (także prywatna), np. obsługa zdarzenia okna</summary>
+    public static object Wywolaj(this object o, string nazwa, params object[] argumenty)
+    {
+        return o.GetType().GetMethod(nazwa, Wszystkie).Invoke(o, argumenty);
+    }
+}

@@ -58,6 +58,7 @@ public sealed partial class MainForm : FrmStandart
 	/// <summary>Wczytuje dane bieżącego widoku do tabeli</summary>
 	public void RefreshView(bool przygotujWidok, bool przywrocUklad)
 	{
+		this.navBar.Visible = this.currentTable == eTabl.NieWybrano;
 		try
 		{
 			switch (this.currentTable)
