@@ -33,7 +33,8 @@ public class Pomoc : IDisposable
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
             {
                 if (!f.Modal || !f.Visible) continue;
-                string tekst = f.Text + ": " + string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text));
+                var pole = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                string tekst = f.Text + ": " + (pole != null ? pole.GetValue(f) : string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)));
                 if (!Obsluz(f))
                 {
                     Okna.Add(tekst);
