@@ -23,6 +23,7 @@ public class Pomoc : IDisposable
 
     public Pomoc()
     {
+        SaverConfigU.FileName = "/nonexistent/Rachunki.cfg";
         SaverConfigU.Serwer = Serwer;
         SaverConfigU.Baza = "Rfz";
         SaverConfigU.Login = "sa";

@@ -9,7 +9,7 @@ dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll "$RACHUNKI_SQL_PORT" sql/
 srv=$!
 trap 'kill $srv 2>/dev/null || true' EXIT
 for i in $(seq 1 100); do grep -q listening "$log" && break; sleep 0.2; done
-xml=tests/bin/wyniki.xml
+xml=tests/bin/wyniki.xml; rm -f "$xml"
 set +e
 xvfb-run -a mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe \
   tests/bin/Debug/net48/Rachunki.Tests.dll -noshadow -xml "$xml" "$@"

@@ -13,7 +13,7 @@ namespace DevExpress.XtraBars
 	public enum BarItemVisibility { Always, Never }
 	public enum BarCanDockStyle { All, Bottom }
 	public enum BarDockStyle { None, Top, Bottom }
-	public enum BarItemLinkAlignment { Default, Left, Right }
+	public enum BarItemLinkAlignment { Default, Right }
 
 	public class BarShortcut
 	{

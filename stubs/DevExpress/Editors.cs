@@ -216,7 +216,7 @@ namespace DevExpress.XtraEditors.Repository
 
 namespace DevExpress.XtraEditors
 {
-	public enum SplitFixedPanel { None, Panel1, Panel2 }
+	public enum SplitFixedPanel { None }
 
 	public class LabelControl : Label
 	{
@@ -257,7 +257,6 @@ namespace DevExpress.XtraEditors
 	public class HyperLinkEdit : LinkLabel
 	{
 		object value;
-		public HyperLinkEdit() { AutoSize = true; }
 		public RepositoryItemHyperLinkEdit Properties { get; } = new RepositoryItemHyperLinkEdit();
 		public object EditValue { get => value; set { this.value = value; Text = value?.ToString() ?? ""; } }
 		public event OpenLinkEventHandler OpenLink;

@@ -384,7 +384,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
 	public class GridView : BaseView
 	{
-		public const int InvalidRowHandle = int.MinValue;
+		internal const int InvalidRowHandle = int.MinValue;
 		internal GridControl Grid;
 		int locked;
 

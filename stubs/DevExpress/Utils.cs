@@ -8,8 +8,8 @@ using System.Windows.Forms;
 namespace DevExpress.Utils
 {
 	public enum DefaultBoolean { Default, True, False }
-	public enum HorzAlignment { Default, Near, Center, Far }
-	public enum FormatType { None, Numeric, DateTime, Custom }
+	public enum HorzAlignment { Default, Center, Far }
+	public enum FormatType { None, Numeric, Custom }
 
 	public class FormatInfo
 	{
