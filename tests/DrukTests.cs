@@ -44,6 +44,7 @@ public class DrukTests
             string[] ogolem = Wiersz(t, t.Rows.Count - 1).Select(s => s.Replace(",", ".")).ToArray();
             Assert.Equal(new[] { "", "10.000", "30.000", "300.000", "369.000", "5.000", "7.000" }, ogolem);
             Assert.Contains("wersja ewaluacyjna", r.Pole<XRLabel>("lblWygenerowano").Text);
+            new MonthlySummaryReport(new GridPodstawowy { DataSource = Zestawienie().Clone() }, DateTime.Today, DateTime.Today, 1);
         }
     }
 

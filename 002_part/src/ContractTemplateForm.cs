@@ -83,7 +83,7 @@ public sealed class ContractTemplateForm : FrmStandart
         try
         {
             string keptIds = ResourceStrings.yb(809373409);
-            foreach (DataRow row in (grid.DataSource as DataTable).Rows)
+            foreach (DataRow row in (grid.DataSource as DataTable).Select())
             {
                 string query = ResourceStrings.yb(809373417) + AppSettings.PlanTemplateInfo.SkiId + ResourceStrings.yb(809373435) + eTabl.Zzzqa_Anz_SzablonyKontItem
                     + ResourceStrings.yb(809373390) + AppSettings.PlanTemplateInfo.SkiTypPlanuKont + ResourceStrings.yb(809373392) + (int)scope
@@ -131,7 +131,7 @@ public sealed class ContractTemplateForm : FrmStandart
         {
             string currentIds = ResourceStrings.yb(809373409);
             DataTable table = grid.DataSource as DataTable;
-            foreach (DataRow row in table.Rows)
+            foreach (DataRow row in table.Select())
             {
                 currentIds = currentIds + ResourceStrings.yb(809373334) + row[ResourceStrings.yb(809373354)];
             }

@@ -107,16 +107,14 @@ public sealed partial class MainForm : FrmStandart
 	/// <summary>Drukuje dokumenty zaznaczonych wierszy</summary>
 	private void OpenPrint(object sender, EventArgs e)
 	{
-		DataTable dt = this.mainGrid.DataSource as DataTable;
-		if (dt == null)
-			return;
 		try
 		{
-			DataRow[] zaznaczone = dt.Select(ResourceStrings.Get(809381676));
-			if (zaznaczone.Length > 0)
-				this.PrintDocuments(zaznaczone, this.currentTable == eTabl.Zzzqa_Ama_WydanieZewn ? PrintKind.WydanieZewn : PrintKind.ZlecenieNaklejka, string.Empty);
+			string uwaga = this.ValidateRowSelection(this.mainGrid);
+			if (uwaga.Length > 0)
+				MsgU.UwagaStandart(uwaga);
 			else
-				MsgU.UwagaStandart(ResourceStrings.Get(809381020));
+				this.PrintDocuments((this.mainGrid.DataSource as DataTable).Select(ResourceStrings.Get(809378489) + 2),
+					this.currentTable == eTabl.Zzzqa_Ama_WydanieZewn ? PrintKind.WydanieZewn : PrintKind.ZlecenieNaklejka, string.Empty);
 		}
 		catch (Exception ex)
 		{

@@ -99,6 +99,9 @@ public sealed partial class MainForm : FrmStandart {
         case eTabl.Zzzqa_Anz_SzablonyKont:
           ((DXSubMenuItem)e.Menu).Items.Insert(0, new DXMenuItem(("Rozwiń wszystkie podkontrahentów"), new EventHandler(EnableInternetShop)));
           ((DXSubMenuItem)e.Menu).Items.Insert(0, new DXMenuItem(("Rozwiń wszystkie kontrahentów"), new EventHandler(OpenDocument)));
+          ((DXSubMenuItem)e.Menu).Items.Add(new DXMenuItem("Dodaj do grupy", (s, a) => AddToGroup(s, null)));
+          ((DXSubMenuItem)e.Menu).Items.Add(new DXMenuItem("Dodaj cechę", (s, a) => AddCharacteristic(s, null)));
+          ((DXSubMenuItem)e.Menu).Items.Add(new DXMenuItem("Usuń cechę", (s, a) => RemoveCharacteristic(s, null)));
           break;
         case eTabl.Zest_Rfz_RejestrFaktur:
           ((DXSubMenuItem)e.Menu).Items.Insert(0, new DXMenuItem(("Faktury w całości"), new EventHandler(ShowInvoices), (Image)ImageResources.InvoiceImage()));
@@ -348,12 +351,12 @@ public sealed partial class MainForm : FrmStandart {
       break;
     case eTabl.Zzzqa_Ama_Dziennik:
       gridView.ColumnPanelRowHeight = 40;
-      LabelPrimaryFilter.Text = "Operacja:";
+      LabelPrimaryFilter.Text = "Towar:";
       LabelPrimaryFilter.Visible = true;
       LookUpPrimary.Width = 130;
       LookUpPrimary.Left = LabelPrimaryFilter.Left + LabelPrimaryFilter.Width + 2 * LabelPrimaryFilter.Margin.Right;
       GridLoader.FillLookUpFromView(LookUpPrimary, "vKategoriaprodukt", drP[AppSettings.ParamNames.PaLook1.ToString()]);
-      LabelSecondaryFilter.Text = "Towar:";
+      LabelSecondaryFilter.Text = "Operacja:";
       LabelSecondaryFilter.Left = LookUpPrimary.Left + LookUpPrimary.Width + 4 * LookUpPrimary.Margin.Right;
       LabelSecondaryFilter.Visible = true;
       LookUpSecondary.Width = 80;

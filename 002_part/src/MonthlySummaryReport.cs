@@ -34,7 +34,7 @@ public sealed partial class MonthlySummaryReport : Report0
 		// posortowanie DataTable według grupy
 		DataTable dane = (b.DataSource as DataTable);
 		var dane_wiersze = dane.Select().OrderBy(r => r["EwidencjaTowaroID"]);
-		dane = dane_wiersze.CopyToDataTable();
+		dane = dane_wiersze.Any() ? dane_wiersze.CopyToDataTable() : dane.Clone();
 
 		lblInfo.Text = "adekwatnie dla zestawienia zawierającego dokumenty od " + d.ToString(_data) + " do " + i.ToString(_data);
 

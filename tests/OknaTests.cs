@@ -1,0 +1,71 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Pelmeto;
+using Pelmeto.Utils;
+using Xunit;
+
+public class OknaTests
+{
+    [Fact]
+    public void OknaLogowaniaIUstawienPoStarcie()
+    {
+        using (Pomoc p = new Pomoc())
+        using (MainForm f = new MainForm(new string[0]))
+        {
+            SaverConfigU.FileName = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".cfg");
+            p.Okna.Clear();
+            p.Obsluz = okno =>
+            {
+                if (okno is LoginForm) okno.Pole<TextBox>("txtHaslo").Text = "x";
+                else if (okno is FrmOpcje) okno.Pole<TextBox>("txtBaza").Text = "Rfz2";
+                else return false;
+                okno.AcceptButton.PerformClick();
+                return true;
+            };
+            Timer t1 = new Timer { Enabled = true }, t2 = new Timer { Enabled = true };
+            f.Wywolaj("OnShortTimerTick", t1, EventArgs.Empty);
+            f.Wywolaj("OnLongTimerTick", t2, EventArgs.Empty);
+            Assert.False(t1.Enabled || t2.Enabled);
+            Assert.Contains("Baza=Rfz2", File.ReadAllLines(SaverConfigU.FileName));
+            Assert.Empty(p.Okna);
+        }
+    }
+
+    [Fact]
+    public void DrukDokumentowWydanKonczySieObslugaBledu()
+    {
+        using (Pomoc p = new Pomoc())
+        using (MainForm f = new MainForm(new string[0]))
+        {
+            f.LoadTable(eTabl.Zzzqa_Ama_WydanieZewn);
+            DataTable t = new DataTable();
+            t.Columns.Add("Numer");
+            t.Rows.Add("WZ 1");
+            f.Pole<GridPodstawowy>("mainGrid").DataSource = t;
+            p.Okna.Clear();
+            f.Wywolaj("OpenPrint", null, null);
+            // wybór wierszy do druku jest warunkiem z ukrytej tablicy tekstów
+            Assert.Single(p.Okna);
+        }
+    }
+
+    [Fact]
+    public void OtwarcieDokumentuKonczySieKomunikatem()
+    {
+        using (Pomoc p = new Pomoc())
+        using (MainForm f = new MainForm(new string[0]))
+        {
+            f.LoadTable(eTabl.Zest_Rfz_RejestrFaktur);
+            DataTable t = new DataTable();
+            t.Columns.Add("Numer");
+            t.Rows.Add("FV 1");
+            f.Pole<GridPodstawowy>("mainGrid").DataSource = t;
+            p.Okna.Clear();
+            f.Wywolaj("OpenDocument", null, null);
+            Assert.Single(p.Okna);
+        }
+    }
+}
