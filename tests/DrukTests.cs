@@ -93,5 +93,6 @@ public class DrukTests
             Assert.Equal(new[] { "Raport 1.pdf", "Raport 2.pdf" }, pliki);
             Assert.Equal("%PDF", File.ReadAllText(Path.Combine(katalog, pliki[0])).Substring(0, 4));
         }
+        Directory.Delete(katalog, true);
     }
 }
