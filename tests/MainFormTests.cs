@@ -29,7 +29,13 @@ public class MainFormTests
             f.LoadTable(eTabl.Zzzqa_Ama_Dziennik);
             DateEdit od = f.Pole<DateEdit>("DateFrom");
             od.DateTime = new DateTime(2025, 3, 1);
+            DataTable t = new DataTable();
+            t.Columns.Add("kolumna_ukladu");
+            f.Pole<Pelmeto.Utils.GridPodstawowy>("mainGrid").DataSource = t;
+            string uklad = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Rachunki", "Uklad_Zzzqa_Ama_Dziennik.xml");
+            if (System.IO.File.Exists(uklad)) System.IO.File.Delete(uklad);
             f.LoadTable(eTabl.Zest_Rfz_RejestrFaktur);
+            Assert.Contains("kolumna_ukladu", System.IO.File.ReadAllText(uklad));
             Assert.Equal("Rejestr faktur", f.Pole<LabelControl>("LabelTitle").Text);
             Assert.Equal(new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1), od.DateTime);
             Assert.Equal(new DateTime(2025, 3, 1), Convert.ToDateTime(Pomoc.Sql(

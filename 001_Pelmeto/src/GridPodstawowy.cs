@@ -12,7 +12,6 @@ namespace Pelmeto.Utils
         {
             GridView widok = new GridView();
             widok.IndicatorWidth = 40;
-            widok.OptionsBehavior.Editable = false;
             widok.CustomDrawRowIndicator += mainView_CustomDrawRowIndicator;
             MainView = widok;
         }

@@ -52,7 +52,6 @@ internal sealed partial class GridLoader
         view.GroupSummary.Clear();
         view.Columns.Clear();
         view.OptionsView.ShowFooter = table == eTabl.Zest_Rfz_RejestrFaktur;
-        view.OptionsBehavior.Editable = table == eTabl.Zzzqa_Anz_SzablonyKont;
     }
 
     /// <summary>Widoczne kolumny widoku: układ zapisany dla widoku</summary>
