@@ -67,3 +67,28 @@ CREATE TABLE sl_KategoriaProduktu (
 );
 
 CREATE VIEW vKategoriaprodukt AS SELECT kp_Id AS id, kp_Nazwa AS nazwa FROM sl_KategoriaProduktu;
+
+-- wydania zewnętrzne i pozycje zleceń produkcyjnych (wydruki dokumentów i etykiet)
+CREATE TABLE Zzzqa_Ama_WydanieZewn (
+    WzId INT IDENTITY(1,1) PRIMARY KEY,
+    WzNumerPelny NVARCHAR(50) NOT NULL,
+    WzData DATETIME NULL,
+    WzIdPracownika INT NULL
+);
+
+CREATE TABLE Zzzqa_Ama_WydanieZewnItem (
+    WziId INT IDENTITY(1,1) PRIMARY KEY,
+    WziIdWydaniaZewn INT NOT NULL,
+    WziIdDokPoz INT NULL,
+    WziIlosc DECIMAL(18,3) NOT NULL DEFAULT 0
+);
+
+CREATE TABLE Zzzqa_Ama_ZlecProdItem (
+    ZpiId INT IDENTITY(1,1) PRIMARY KEY,
+    ZpiIdZlecProd INT NOT NULL,
+    ZpiIdDokPoz INT NULL,
+    ZpiIlosc DECIMAL(18,3) NOT NULL DEFAULT 0,
+    ZpiIloscDodatk DECIMAL(18,3) NOT NULL DEFAULT 0,
+    ZpiIloscZrealiz DECIMAL(18,3) NOT NULL DEFAULT 0,
+    ZpiUwzgledniac BIT NOT NULL DEFAULT 1
+);

@@ -49,6 +49,22 @@ public class DrukTests
     }
 
     [Fact]
+    public void DokumentWydaniaZPozycjamiIKopia()
+    {
+        using (Pomoc p = new Pomoc())
+        {
+            int id = Convert.ToInt32(Pomoc.Sql("INSERT INTO Zzzqa_Ama_WydanieZewn(WzNumerPelny, WzData) VALUES (@p0, @p1); SELECT MAX(WzId) FROM Zzzqa_Ama_WydanieZewn", "WZ 7/2026", new DateTime(2026, 1, 2)));
+            Pomoc.Sql("INSERT INTO Zzzqa_Ama_WydanieZewnItem(WziIdWydaniaZewn, WziIlosc) VALUES (@p0, 2.5), (@p0, 1)", id);
+            ExternalIssueReport r = new ExternalIssueReport(id, 2);
+            Assert.Equal("Wydanie zewnętrzne WZ 7/2026 kopia 2", r.DisplayName);
+            XRTable t = r.Bands.OfType<ReportHeaderBand>().SelectMany(b => b.Controls.OfType<XRTable>()).Single();
+            Assert.Equal(3, t.Rows.Count);
+            Assert.Contains("2.500", Wiersz(t, 1).Select(s => s.Replace(",", ".")));
+            Assert.Throws<Exception>(() => new ExternalIssueReport(id + 1, 1));
+        }
+    }
+
+    [Fact]
     public void TekstLicencjiPosiadaczaIEwaluacyjny()
     {
         DataTable t = new DataTable();

@@ -14,12 +14,11 @@ public sealed class ExternalIssueReport : Report0
 {
 	public ExternalIssueReport(int id, int copy)
 	{
-		DataRow _wz = MsSqlU.ExeComToDataRow(ResourceStrings.Get(809372699) + eTabl.Zzzqa_Ama_WydanieZewn
-			+ ResourceStrings.Get(809373390) + AppSettings.ReleaseColumns.WzId + ResourceStrings.Get(809373392) + id);
-		DataTable _poz = MsSqlU.ExeComToDataTable(ResourceStrings.Get(809372699) + eTabl.Zzzqa_Ama_WydanieZewnItem
-			+ ResourceStrings.Get(809373390) + AppSettings.ReleaseItemColumns.WziIdWydaniaZewn + ResourceStrings.Get(809373392) + id);
-		if (_wz == null || _poz == null)
+		DataTable _dok = Dane(eTabl.Zzzqa_Ama_WydanieZewn, AppSettings.ReleaseColumns.WzId, id);
+		DataTable _poz = Dane(eTabl.Zzzqa_Ama_WydanieZewnItem, AppSettings.ReleaseItemColumns.WziIdWydaniaZewn, id);
+		if (_dok.Rows.Count == 0)
 			throw new Exception("Brak danych wydania zewnętrznego " + id);
+		DataRow _wz = _dok.Rows[0];
 
 		string _numer = _wz[AppSettings.ReleaseColumns.WzNumerPelny.ToString()].ToString();
 		DisplayName = "Wydanie zewnętrzne " + _numer + (copy > 1 ? " kopia " + copy : string.Empty);

@@ -15,10 +15,10 @@ public sealed class ProductionLabelReport : Report0
 {
 	public ProductionLabelReport(int id, ReportDefinitions.LabelType type)
 	{
-		DataRow _p = MsSqlU.ExeComToDataRow(ResourceStrings.Get(809372699) + eTabl.Zzzqa_Ama_ZlecProdItem
-			+ ResourceStrings.Get(809373390) + AppSettings.PlanItemColumns.ZpiId + ResourceStrings.Get(809373392) + id);
-		if (_p == null)
+		DataTable _wiersze = Dane(eTabl.Zzzqa_Ama_ZlecProdItem, AppSettings.PlanItemColumns.ZpiId, id);
+		if (_wiersze.Rows.Count == 0)
 			throw new Exception("Brak danych pozycji zlecenia " + id);
+		DataRow _p = _wiersze.Rows[0];
 
 		DisplayName = "Etykieta " + type + " " + id;
 		PageWidth = 1000;
