@@ -34,18 +34,25 @@ public class OknaTests
         }
     }
 
+    /// <summary>Okno z widokiem i jednym wierszem w tabeli (dane widoku są z ukrytej tablicy tekstów)</summary>
+    static MainForm ZWierszem(Pomoc p, eTabl widok, string numer)
+    {
+        MainForm f = new MainForm(new string[0]);
+        f.LoadTable(widok);
+        DataTable t = new DataTable();
+        t.Columns.Add("Numer");
+        t.Rows.Add(numer);
+        f.Pole<GridPodstawowy>("mainGrid").DataSource = t;
+        p.Okna.Clear();
+        return f;
+    }
+
     [Fact]
     public void DrukDokumentowWydanKonczySieObslugaBledu()
     {
         using (Pomoc p = new Pomoc())
-        using (MainForm f = new MainForm(new string[0]))
+        using (MainForm f = ZWierszem(p, eTabl.Zzzqa_Ama_WydanieZewn, "WZ 1"))
         {
-            f.LoadTable(eTabl.Zzzqa_Ama_WydanieZewn);
-            DataTable t = new DataTable();
-            t.Columns.Add("Numer");
-            t.Rows.Add("WZ 1");
-            f.Pole<GridPodstawowy>("mainGrid").DataSource = t;
-            p.Okna.Clear();
             f.Wywolaj("OpenPrint", null, null);
             // wybór wierszy do druku jest warunkiem z ukrytej tablicy tekstów
             Assert.Single(p.Okna);
@@ -56,14 +63,8 @@ public class OknaTests
     public void OtwarcieDokumentuKonczySieKomunikatem()
     {
         using (Pomoc p = new Pomoc())
-        using (MainForm f = new MainForm(new string[0]))
+        using (MainForm f = ZWierszem(p, eTabl.Zest_Rfz_RejestrFaktur, "FV 1"))
         {
-            f.LoadTable(eTabl.Zest_Rfz_RejestrFaktur);
-            DataTable t = new DataTable();
-            t.Columns.Add("Numer");
-            t.Rows.Add("FV 1");
-            f.Pole<GridPodstawowy>("mainGrid").DataSource = t;
-            p.Okna.Clear();
             f.Wywolaj("OpenDocument", null, null);
             Assert.Single(p.Okna);
         }
