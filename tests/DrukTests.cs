@@ -95,9 +95,10 @@ public class DrukTests
         {
             f.LoadTable(Pelmeto.eTabl.Zest_Rfz_RejestrFaktur);
             f.Pole<GridPodstawowy>("mainGrid").DataSource = Zestawienie();
+            Func<Form, bool> domyslnie = p.Obsluz;
             p.Obsluz = okno =>
             {
-                if (!(okno is FrmSposobDruku)) return false;
+                if (!(okno is FrmSposobDruku)) return domyslnie(okno);
                 okno.Pole<RadioButton>("rbPlik").Checked = true;
                 okno.Pole<TextBox>("txtKatalog").Text = katalog;
                 okno.Pole<NumericUpDown>("nudKopie").Value = 2;

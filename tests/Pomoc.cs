@@ -17,8 +17,14 @@ public class Pomoc : IDisposable
     public static readonly string Serwer = "127.0.0.1," + (Environment.GetEnvironmentVariable("RACHUNKI_SQL_PORT") ?? "14331");
     /// <summary>Teksty okien, które zamknięto (komunikaty MsgU i inne okna modalne)</summary>
     public readonly List<string> Okna = new List<string>();
-    /// <summary>Co zrobić z oknem modalnym innym niż komunikat (domyślnie Anuluj)</summary>
-    public Func<Form, bool> Obsluz = f => false;
+    /// <summary>Co zrobić z oknem modalnym innym niż komunikat (domyślnie Anuluj; okna logowania i ustawień, które
+    /// otwierają zegary okna głównego po kilkunastu sekundach, zatwierdzane, bo anulowanie kończy program)</summary>
+    public Func<Form, bool> Obsluz = f =>
+    {
+        if (!(f is LoginForm || f is FrmOpcje)) return false;
+        f.DialogResult = DialogResult.OK;
+        return true;
+    };
     readonly Timer timer = new Timer { Interval = 50 };
 
     public Pomoc()
