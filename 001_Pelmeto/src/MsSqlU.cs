@@ -102,6 +102,18 @@ namespace Pelmeto.Utils
             }
         }
 
+        /// <summary>Wiersze tabeli o podanej wartości kolumny (wartość jako parametr @id); błąd jako wyjątek</summary>
+        public static DataTable WierszeTabeli(object tabela, object kolumna, int id)
+        {
+            DataTable dt = new DataTable();
+            using (SqlCommand cmd = Polecenie("SELECT * FROM " + tabela + " WHERE " + kolumna + " = @id", null))
+            {
+                cmd.Parameters.AddWithValue("@id", id);
+                new SqlDataAdapter(cmd).Fill(dt);
+            }
+            return dt;
+        }
+
         /// <summary>Pierwszy wiersz wyniku albo null, gdy brak wierszy lub błąd</summary>
         public static DataRow ExeComToDataRow(string polecenie)
         {

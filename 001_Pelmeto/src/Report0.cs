@@ -1,6 +1,4 @@
 using System;
-using System.Data;
-using System.Data.SqlClient;
 using System.IO;
 using System.Drawing;
 using System.Windows.Forms;
@@ -61,18 +59,6 @@ namespace Pelmeto.Utils
             this.ReportFooter.HeightF = 52F;
             this.ReportFooter.Controls.Add(this.lblSporzadzil);
             this.Bands.AddRange(new Band[] { this.Detail, this.PageFooter, this.ReportFooter });
-        }
-
-        /// <summary>Wiersze tabeli o podanej wartości kolumny (parametr @id)</summary>
-        protected static DataTable Dane(object tabela, object kolumna, int id)
-        {
-            DataTable _dt = new DataTable();
-            using (SqlCommand _cmd = new SqlCommand("SELECT * FROM " + tabela + " WHERE " + kolumna + " = @id", MsSqlU.Polaczenie))
-            {
-                _cmd.Parameters.AddWithValue("@id", id);
-                new SqlDataAdapter(_cmd).Fill(_dt);
-            }
-            return _dt;
         }
 
         /// <summary>Tekst wartości na wydruku: data w formacie _data, kwota z trzema miejscami po przecinku</summary>

@@ -14,8 +14,8 @@ public sealed class ExternalIssueReport : Report0
 {
 	public ExternalIssueReport(int id, int copy)
 	{
-		DataTable _dok = Dane(eTabl.Zzzqa_Ama_WydanieZewn, AppSettings.ReleaseColumns.WzId, id);
-		DataTable _poz = Dane(eTabl.Zzzqa_Ama_WydanieZewnItem, AppSettings.ReleaseItemColumns.WziIdWydaniaZewn, id);
+		DataTable _dok = MsSqlU.WierszeTabeli(eTabl.Zzzqa_Ama_WydanieZewn, AppSettings.ReleaseColumns.WzId, id);
+		DataTable _poz = MsSqlU.WierszeTabeli(eTabl.Zzzqa_Ama_WydanieZewnItem, AppSettings.ReleaseItemColumns.WziIdWydaniaZewn, id);
 		if (_dok.Rows.Count == 0)
 			throw new Exception("Brak danych wydania zewnętrznego " + id);
 		DataRow _wz = _dok.Rows[0];

@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
@@ -48,9 +49,8 @@ public sealed class FiscalYearForm : FrmStandart
     {
         try
         {
-            SqlCommand command = new SqlCommand("SELECT " + CompanyInfo.SkNazwa + " FROM " + eTabl.Zzzqa_Anz_SzablonyKont + " WHERE " + CompanyInfo.SkId + " = @id", MsSqlU.Polaczenie);
-            command.Parameters.AddWithValue("@id", templateId);
-            templateName = Convert.ToString(command.ExecuteScalar());
+            DataTable szablon = MsSqlU.WierszeTabeli(eTabl.Zzzqa_Anz_SzablonyKont, CompanyInfo.SkId, templateId);
+            templateName = szablon.Rows.Count > 0 ? Convert.ToString(szablon.Rows[0][CompanyInfo.SkNazwa.ToString()]) : string.Empty;
             labelHeader.Text = templateName;
         }
         catch (Exception ex)

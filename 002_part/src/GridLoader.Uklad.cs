@@ -37,8 +37,9 @@ internal sealed partial class GridLoader
     {
         try
         {
-            if (File.Exists(LayoutFile(table)))
-                view.RestoreLayoutFromXml(LayoutFile(table));
+            string plik = LayoutFile(table);
+            if (File.Exists(plik))
+                view.RestoreLayoutFromXml(plik);
         }
         catch (Exception ex)
         {

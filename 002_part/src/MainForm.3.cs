@@ -171,8 +171,7 @@ public sealed partial class MainForm : FrmStandart
 
 	private void cePoTerminie_KeyPress(object sender, KeyPressEventArgs e)
 	{
-		if (e.KeyChar == (char)Keys.Enter)
-			this.RefreshData(true, true);
+		this.cbWyszukaj_KeyPress(sender, e);
 	}
 
 	private void dateEdit1_EditValueChanged(object sender, EventArgs e)

@@ -15,7 +15,7 @@ public sealed class ProductionLabelReport : Report0
 {
 	public ProductionLabelReport(int id, ReportDefinitions.LabelType type)
 	{
-		DataTable _wiersze = Dane(eTabl.Zzzqa_Ama_ZlecProdItem, AppSettings.PlanItemColumns.ZpiId, id);
+		DataTable _wiersze = MsSqlU.WierszeTabeli(eTabl.Zzzqa_Ama_ZlecProdItem, AppSettings.PlanItemColumns.ZpiId, id);
 		if (_wiersze.Rows.Count == 0)
 			throw new Exception("Brak danych pozycji zlecenia " + id);
 		DataRow _p = _wiersze.Rows[0];
