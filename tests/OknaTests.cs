@@ -19,9 +19,8 @@ public class OknaTests
             p.Okna.Clear();
             p.Obsluz = okno =>
             {
-                if (okno is LoginForm) okno.Pole<TextBox>("txtHaslo").Text = "x";
-                else if (okno is FrmOpcje) okno.Pole<TextBox>("txtBaza").Text = "Rfz2";
-                else return false;
+                if (okno is FrmOpcje) okno.Pole<TextBox>("txtBaza").Text = "Rfz2";
+                else if (!(okno is LoginForm)) return false;
                 okno.AcceptButton.PerformClick();
                 return true;
             };
@@ -31,6 +30,22 @@ public class OknaTests
             Assert.False(t1.Enabled || t2.Enabled);
             Assert.Contains("Baza=Rfz2", File.ReadAllLines(SaverConfigU.FileName));
             Assert.Empty(p.Okna);
+        }
+    }
+
+    [Fact]
+    public void LogowanieZlymHaslemZostawiaOknoOtwarte()
+    {
+        using (Pomoc p = new Pomoc())
+        using (LoginForm okno = new LoginForm("sa"))
+        {
+            okno.Pole<TextBox>("txtHaslo").Text = "zle";
+            okno.Wywolaj("btnOk_Click", null, EventArgs.Empty);
+            Assert.NotEqual(DialogResult.OK, okno.DialogResult);
+            Assert.Contains(p.Okna, t => t.Contains("Login failed for user 'sa'"));
+            okno.Pole<TextBox>("txtHaslo").Text = "";
+            okno.Wywolaj("btnOk_Click", null, EventArgs.Empty);
+            Assert.Equal(DialogResult.OK, okno.DialogResult);
         }
     }
 

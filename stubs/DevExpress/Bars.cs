@@ -132,7 +132,7 @@ namespace DevExpress.XtraBars
 
 	public class BarDockControl : Control { }
 
-	public class BarManager : Component, ISupportInitialize
+	public class BarManager : Component, ISupportInitialize, IMessageFilter
 	{
 		public BarManager(IContainer container) { container?.Add(this); }
 		public List<Bar> Bars { get; } = new List<Bar>();
@@ -163,23 +163,25 @@ namespace DevExpress.XtraBars
 				else Form?.Controls.Add(s);
 				if (s is MenuStrip m && Form is Form f) f.MainMenuStrip = m;
 			}
-			if (Form is Form form)
-			{
-				form.KeyPreview = true;
-				form.KeyDown += OnKeyDown;
-			}
+			if (Form == null) return;
+			Application.AddMessageFilter(this);
+			Form.Disposed += (s, e) => Application.RemoveMessageFilter(this);
 		}
 
-		// Runs the item whose ItemShortcut was pressed, leaving plain editing keys to a focused text box.
-		void OnKeyDown(object sender, KeyEventArgs e)
+		// Runs the item whose ItemShortcut was pressed in the form, whichever control has the focus (a key with no focused
+		// window goes to the shown form), leaving plain editing keys to a focused text box.
+		public bool PreFilterMessage(ref Message m)
 		{
-			Control c = Form;
-			while (c is ContainerControl cc && cc.ActiveControl != null) c = cc.ActiveControl;
-			if (c is TextBoxBase && (e.Modifiers & (Keys.Control | Keys.Alt)) == 0 && (e.KeyCode < Keys.F1 || e.KeyCode > Keys.F24)) return;
-			var item = Items.OfType<BarButtonItem>().FirstOrDefault(i => i.ItemShortcut != null && i.ItemShortcut.Key == e.KeyData && i.Visibility != BarItemVisibility.Never);
-			if (item == null) return;
-			e.Handled = e.SuppressKeyPress = true;
+			const int WM_KEYDOWN = 0x100, WM_SYSKEYDOWN = 0x104;
+			if (m.Msg != WM_KEYDOWN && m.Msg != WM_SYSKEYDOWN) return false;
+			Control c = Control.FromChildHandle(m.HWnd);
+			if (m.HWnd == IntPtr.Zero ? !Form.Visible : c?.FindForm() != Form) return false;
+			Keys code = (Keys)(int)m.WParam & Keys.KeyCode, key = code | Control.ModifierKeys;
+			if (c is TextBoxBase && (key & (Keys.Control | Keys.Alt)) == 0 && (code < Keys.F1 || code > Keys.F24)) return false;
+			var item = Items.OfType<BarButtonItem>().FirstOrDefault(i => i.ItemShortcut != null && i.ItemShortcut.Key == key && i.Visibility != BarItemVisibility.Never);
+			if (item == null) return false;
 			item.OnClick();
+			return true;
 		}
 	}
 }

@@ -18,13 +18,17 @@ static class Server
 	static readonly object gate = new object();
 	static readonly Dictionary<string, Dictionary<string, string>> decl = new Dictionary<string, Dictionary<string, string>>(StringComparer.OrdinalIgnoreCase);
 	static SqliteConnection db;
+	// the one SQL login the stand-in knows (the pair of config/Rachunki.cfg unless --login/--password say otherwise)
+	static string login = "sa", password = "";
 
-	// args: [port (default 14330)] [--db file] schema.sql...; the schema is loaded only into a new database
+	// args: [port (default 14330)] [--db file] [--login name] [--password secret] schema.sql...; the schema is loaded only into a new database
 	static int Main(string[] args)
 	{
 		int port = 14330; string file = null; var schema = new List<string>();
 		for (int i = 0; i < args.Length; i++)
 			if (args[i] == "--db") file = args[++i];
+			else if (args[i] == "--login") login = args[++i];
+			else if (args[i] == "--password") password = args[++i];
 			else if (i == 0 && int.TryParse(args[i], out int p)) port = p;
 			else schema.Add(args[i]);
 		bool fresh = file == null || !File.Exists(file);
@@ -61,6 +65,17 @@ static class Server
 					{
 						size = Math.Clamp(BitConverter.ToInt32(body, 8), 512, 32767);
 						string dbName = Encoding.Unicode.GetString(body, U16(body, 68), U16(body, 70) * 2);
+						string user = Encoding.Unicode.GetString(body, U16(body, 40), U16(body, 42) * 2);
+						// LOGIN7 sends the password with each byte's nibbles swapped and XORed with 0xA5
+						byte[] pw = new byte[U16(body, 46) * 2];
+						for (int i = 0; i < pw.Length; i++) { int b = body[U16(body, 44) + i] ^ 0xA5; pw[i] = (byte)(b << 4 | b >> 4); }
+						if (user != login || Encoding.Unicode.GetString(pw) != password)
+						{
+							w.Error(18456, "Login failed for user '" + user + "'.", 14);
+							w.Done(0xFD, 0x02, 0, 0);
+							w.Send(ns, size);
+							return;
+						}
 						w.Login(dbName == "" ? "master" : dbName, size);
 					}
 					else if (type == 0x06) w.Done(0xFD, 0x20, 0, 0);
@@ -407,11 +422,11 @@ sealed class Tds
 		Done(0xFD, 0, 0, 0);
 	}
 
-	public void Error(int number, string msg)
+	public void Error(int number, string msg, int severity = 16)
 	{
 		Token(0xAA, t =>
 		{
-			t.I32(number); t.B(1); t.B(16);
+			t.I32(number); t.B(1); t.B(severity);
 			t.U16(msg.Length); t.Bytes(Encoding.Unicode.GetBytes(msg));
 			t.BStr("127.0.0.1"); t.BStr(""); t.I32(1);
 		});
