@@ -68,9 +68,11 @@ namespace Pelmeto.Utils
                 ConnectStateChange(sender, e);
         }
 
-        static SqlCommand Polecenie(string polecenie, SqlConnection pol)
+        static SqlCommand Polecenie(string polecenie, SqlConnection pol, params SqlParameter[] parametry)
         {
-            return new SqlCommand(polecenie, pol ?? Polaczenie);
+            SqlCommand cmd = new SqlCommand(polecenie, pol ?? Polaczenie);
+            cmd.Parameters.AddRange(parametry);
+            return cmd;
         }
 
         public static bool ExeCom(string polecenie)
@@ -87,12 +89,12 @@ namespace Pelmeto.Utils
             }
         }
 
-        public static DataTable ExeComToDataTable(string polecenie, SqlConnection pol = null)
+        public static DataTable ExeComToDataTable(string polecenie, SqlConnection pol = null, params SqlParameter[] parametry)
         {
             try
             {
                 DataTable dt = new DataTable();
-                new SqlDataAdapter(Polecenie(polecenie, pol)).Fill(dt);
+                new SqlDataAdapter(Polecenie(polecenie, pol, parametry)).Fill(dt);
                 return dt;
             }
             catch (Exception ex)
@@ -149,19 +151,20 @@ namespace Pelmeto.Utils
             }
         }
 
-        public static bool ExeComToGrid(string polecenie, GridPodstawowy grid, bool pokazCzekaj)
+        /// <summary>Wynik polecenia w siatce; wartości podane przez użytkownika jako parametry</summary>
+        public static bool ExeComToGrid(string polecenie, GridPodstawowy grid, bool pokazCzekaj, params SqlParameter[] parametry)
         {
-            return ExeComToGrid(polecenie, grid, Polaczenie, pokazCzekaj);
+            return ExeComToGrid(polecenie, grid, Polaczenie, pokazCzekaj, parametry);
         }
 
-        public static bool ExeComToGrid(string polecenie, GridPodstawowy grid, SqlConnection pol, bool pokazCzekaj)
+        public static bool ExeComToGrid(string polecenie, GridPodstawowy grid, SqlConnection pol, bool pokazCzekaj, params SqlParameter[] parametry)
         {
             Cursor kursor = Cursor.Current;
             if (pokazCzekaj)
                 Cursor.Current = Cursors.WaitCursor;
             try
             {
-                DataTable dt = ExeComToDataTable(polecenie, pol);
+                DataTable dt = ExeComToDataTable(polecenie, pol, parametry);
                 if (dt == null)
                     return false;
                 grid.DataSource = null;

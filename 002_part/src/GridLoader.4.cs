@@ -112,6 +112,10 @@ internal sealed partial class GridLoader
             {
                 _dataLot = _dzis;
             }
+            if (_idMorze == ResourceStrings.yb(809373409))
+            {
+                _dataMorze = _dzis;
+            }
 
             _kolDostawaLot = _kolDostawaLot + ResourceStrings.yb(809371211) + _dataLot.ToString(_formatDaty);
             _kolDostawaMorze = _kolDostawaMorze + ResourceStrings.yb(809371211) + _dataMorze.ToString(_formatDaty);
@@ -163,10 +167,10 @@ internal sealed partial class GridLoader
 
              + ((_tblIdPonKrajowyDrewno == null) ? ResourceStrings.yb(809373350) + (GeneralUtils.SqlClause)0 + ResourceStrings.yb(809398433) : String.Empty)
 
-             + ((_Dlugosc.Length != 0) ? ResourceStrings.yb(809373350) + (GeneralUtils.SqlClause)28 + ResourceStrings.yb(809398454) + _Dlugosc + ResourceStrings.yb(809373292) : String.Empty)
-             + ((_Filtr.Length != 0) ? ResourceStrings.yb(809373350) + (GeneralUtils.SqlClause)0 + ResourceStrings.yb(809398459) + (GeneralUtils.cht)1 + ResourceStrings.yb(809373435) + (GeneralUtils.SqlOperator)34 + ResourceStrings.yb(809373390) + (GeneralUtils.cht)2 + ResourceStrings.yb(809394741) + _Filtr + ResourceStrings.yb(809396736) : String.Empty)
-             + ((_Dzrzewo.Length > 0) ? ResourceStrings.yb(809373350) + (GeneralUtils.SqlClause)3 + ResourceStrings.yb(809398409) + _Dzrzewo.Replace(ResourceStrings.yb(809370691), ResourceStrings.yb(809398427)) + ResourceStrings.yb(809398370) : String.Empty)
-             + ((_Jakosc.Length > 0) ? ResourceStrings.yb(809373350) + (GeneralUtils.SqlClause)4 + ResourceStrings.yb(809398409) + _Jakosc.Replace(ResourceStrings.yb(809370691), ResourceStrings.yb(809398427)) + ResourceStrings.yb(809398370) : String.Empty)
+             + ((_Dlugosc.Length != 0) ? ResourceStrings.yb(809373350) + (GeneralUtils.SqlClause)28 + ResourceStrings.yb(809398454) + "@Dlugosc" + ResourceStrings.yb(809373292) : String.Empty)
+             + ((_Filtr.Length != 0) ? ResourceStrings.yb(809373350) + (GeneralUtils.SqlClause)0 + ResourceStrings.yb(809398459) + (GeneralUtils.cht)1 + ResourceStrings.yb(809373435) + (GeneralUtils.SqlOperator)34 + ResourceStrings.yb(809373390) + (GeneralUtils.cht)2 + ResourceStrings.yb(809394741) + "@Filtr" + ResourceStrings.yb(809396736) : String.Empty)
+             + ((_Dzrzewo.Length > 0) ? ResourceStrings.yb(809373350) + (GeneralUtils.SqlClause)3 + ResourceStrings.yb(809398409) + "@Drzewo" + ResourceStrings.yb(809398370) : String.Empty)
+             + ((_Jakosc.Length > 0) ? ResourceStrings.yb(809373350) + (GeneralUtils.SqlClause)4 + ResourceStrings.yb(809398409) + "@Jakosc" + ResourceStrings.yb(809398370) : String.Empty)
 
              + ResourceStrings.yb(809398377) + (GeneralUtils.SqlClause)0
              + ResourceStrings.yb(809373334) + (GeneralUtils.SqlClause)3
@@ -179,7 +183,11 @@ internal sealed partial class GridLoader
         Boolean _b = MsSqlU.ExeComToGrid
                                         (_com
                                         , _grid
-                                        , true);
+                                        , true
+                                        , new System.Data.SqlClient.SqlParameter("@Dlugosc", _Dlugosc)
+                                        , new System.Data.SqlClient.SqlParameter("@Filtr", _Filtr)
+                                        , new System.Data.SqlClient.SqlParameter("@Drzewo", _Dzrzewo)
+                                        , new System.Data.SqlClient.SqlParameter("@Jakosc", _Jakosc));
         if (_b)
         {
             try
