@@ -84,4 +84,24 @@ public class OknaTests
             Assert.Single(p.Okna);
         }
     }
+
+    [Fact]
+    public void EdytorPozycjiSzablonuNieZamykaSieGdyZapisSieNieUdal()
+    {
+        using (Pomoc p = new Pomoc())
+        using (ContractTemplateForm okno = new ContractTemplateForm(1, "Szablon", 1, MsSqlU.Polaczenie))
+        {
+            DataTable t = new DataTable();
+            t.Columns.Add("Id", typeof(int));
+            t.Rows.Add(5);
+            okno.Pole<GridPodstawowy>("gridLeft").DataSource = t;
+            okno.Pole<GridPodstawowy>("gridRight").DataSource = t.Copy();
+            okno.DialogResult = DialogResult.OK;
+            FormClosingEventArgs e = new FormClosingEventArgs(CloseReason.UserClosing, false);
+            okno.Wywolaj("ContractTemplateForm_FormClosing", null, e);
+            // polecenia zapisu są z ukrytej tablicy tekstów: zapis się nie udał, więc okno zostaje otwarte
+            Assert.True(e.Cancel);
+            Assert.NotEmpty(p.Okna);
+        }
+    }
 }

@@ -73,15 +73,14 @@ public sealed class ContractTemplateForm : FrmStandart
 
     private bool SaveAll()
     {
-        SaveGrid(gridLeft, a.ReportScope.Primary);
-        SaveGrid(gridRight, a.ReportScope.Secondary);
-        return true;
+        return SaveGrid(gridLeft, a.ReportScope.Primary) & SaveGrid(gridRight, a.ReportScope.Secondary);
     }
 
-    private void SaveGrid(GridPodstawowy grid, a.ReportScope scope)
+    private bool SaveGrid(GridPodstawowy grid, a.ReportScope scope)
     {
         try
         {
+            bool saved = true;
             string keptIds = ResourceStrings.yb(809373409);
             foreach (DataRow row in (grid.DataSource as DataTable).Select())
             {
@@ -100,6 +99,10 @@ public sealed class ContractTemplateForm : FrmStandart
                     {
                         keptIds = keptIds + ResourceStrings.yb(809373334) + row[ResourceStrings.yb(809373354)];
                     }
+                    else
+                    {
+                        saved = false;
+                    }
                 }
                 else
                 {
@@ -112,11 +115,12 @@ public sealed class ContractTemplateForm : FrmStandart
                 + ResourceStrings.yb(809373350) + AppSettings.PlanTemplateInfo.SkiTypPlanuKont + ResourceStrings.yb(809373392) + (int)scope
                 + ResourceStrings.yb(809373350) + AppSettings.PlanTemplateInfo.SkiIdPlanuKont + ResourceStrings.yb(809373249) + keptIds
                 + ResourceStrings.yb(809373292);
-            MsSqlU.ExeCom(deleteQuery);
+            return MsSqlU.ExeCom(deleteQuery) && saved;
         }
         catch (Exception ex)
         {
             MsgU.ErrorStandart(ex.Message);
+            return false;
         }
     }
 
@@ -136,10 +140,12 @@ public sealed class ContractTemplateForm : FrmStandart
                 currentIds = currentIds + ResourceStrings.yb(809373334) + row[ResourceStrings.yb(809373354)];
             }
 
-            an dialog = new an(templateId, relatedId, currentIds, scope, connection);
-            if (dialog.ShowDialog() == DialogResult.OK)
+            using (an dialog = new an(templateId, relatedId, currentIds, scope, connection))
             {
-                AddRows(dialog.zt(), grid);
+                if (dialog.ShowDialog() == DialogResult.OK)
+                {
+                    AddRows(dialog.zt(), grid);
+                }
             }
         }
         catch (Exception ex)
