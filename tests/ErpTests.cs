@@ -24,7 +24,7 @@ public class ErpTests
         {
             SferaU.Sesja = null;
             Assert.NotNull(SferaBatch.Connect());
-            Assert.Equal("Operator: sa | Podmiot: Rfz | Firma: ", f.Pole<BarStaticItem>("StatusItem").Caption);
+            Assert.Equal("Operator: sa | Podmiot: Rfz | Firma: Rfz", f.Pole<BarStaticItem>("StatusItem").Caption);
         }
     }
 

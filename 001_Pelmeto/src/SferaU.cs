@@ -14,6 +14,7 @@ namespace Pelmeto.Utils
         public bool Polaczony;
         public string Operator;
         public string Podmiot;
+        public string Firma;
     }
 
     /// <summary>
@@ -45,7 +46,7 @@ namespace Pelmeto.Utils
         {
             if (OnStatusChangeSub == null)
                 return;
-            StatusChangeArgs e = new StatusChangeArgs { Polaczony = polaczony, Operator = operatorNazwa, Podmiot = podmiot };
+            StatusChangeArgs e = new StatusChangeArgs { Polaczony = polaczony, Operator = operatorNazwa, Podmiot = podmiot, Firma = Sesja.Company };
             // okna zmieniamy tylko z ich wątku
             foreach (StatusChangeSub sub in OnStatusChangeSub.GetInvocationList())
             {

@@ -64,7 +64,10 @@ public sealed class FiscalYearForm : FrmStandart
     {
         try
         {
-            new ContractTemplateForm(templateId, templateName, fiscalYearId, connection).ShowDialog();
+            using (ContractTemplateForm form = new ContractTemplateForm(templateId, templateName, fiscalYearId, connection))
+            {
+                form.ShowDialog();
+            }
         }
         catch (Exception ex)
         {

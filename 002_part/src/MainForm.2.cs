@@ -125,7 +125,7 @@ public sealed partial class MainForm : FrmStandart
 					int _pea = (int)this.gridView.GetFocusedRowCellValue(this.gridView.Columns[ResourceStrings.Get(809373354)]);
 
 					DataRow _xi = MsSqlU.ExeComToDataRow(ResourceStrings.Get(809372699) + eTabl.Zzzqa_Anz_SzablonyKont + ResourceStrings.Get(809373390) + AppSettings.CompanyInfo.SkId + ResourceStrings.Get(809373392) + _pea);
-					SqlConnection _c0 = MsSqlU.Polacz((string)_xi[AppSettings.CompanyInfo.SkRewSerwer.ToString()], (string)_xi[AppSettings.CompanyInfo.SkRewBaza.ToString()], (bool)_xi[AppSettings.CompanyInfo.SkRewAutent.ToString()], (string)_xi[AppSettings.CompanyInfo.SkRewLogin.ToString()], SzyfrHaslaU.OdKoduj((string)_xi[AppSettings.CompanyInfo.SkRewHaslo.ToString()]));
+					using (SqlConnection _c0 = MsSqlU.Polacz((string)_xi[AppSettings.CompanyInfo.SkRewSerwer.ToString()], (string)_xi[AppSettings.CompanyInfo.SkRewBaza.ToString()], (bool)_xi[AppSettings.CompanyInfo.SkRewAutent.ToString()], (string)_xi[AppSettings.CompanyInfo.SkRewLogin.ToString()], SzyfrHaslaU.OdKoduj((string)_xi[AppSettings.CompanyInfo.SkRewHaslo.ToString()])))
 					if (_c0.State == ConnectionState.Open)
 					{
 						// rok obrotowy
@@ -134,7 +134,8 @@ public sealed partial class MainForm : FrmStandart
 							, _c0);
 						if (_wlAc > 0)
 						{
-							new FiscalYearForm(_pea, _wlAc, _c0).ShowDialog();
+							using (FiscalYearForm _fy = new FiscalYearForm(_pea, _wlAc, _c0))
+								_fy.ShowDialog();
 						}
 						else
 							MsgU.UwagaStandart(ResourceStrings.Get(809374744) + _xi[AppSettings.CompanyInfo.SkSymbolRokObrotowy.ToString()] + ResourceStrings.Get(809370691));

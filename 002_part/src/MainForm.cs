@@ -39,11 +39,12 @@ public sealed partial class MainForm : FrmStandart {
   /// </summary>
   /// <param name="filtr">Filtr</param>
   public string ShowOpenFileDialog(string filtr) {
-    OpenFileDialog openFileDialog1 = new OpenFileDialog();
-    openFileDialog1.CheckFileExists = true;
-    openFileDialog1.Filter = filtr;
-    if (openFileDialog1.ShowDialog() == DialogResult.OK) {
-      return openFileDialog1.FileName;
+    using (OpenFileDialog openFileDialog1 = new OpenFileDialog()) {
+      openFileDialog1.CheckFileExists = true;
+      openFileDialog1.Filter = filtr;
+      if (openFileDialog1.ShowDialog() == DialogResult.OK) {
+        return openFileDialog1.FileName;
+      }
     }
     return string.Empty;
   }
@@ -126,7 +127,7 @@ public sealed partial class MainForm : FrmStandart {
       if (e.Polaczony == false) {
         StatusItem.Caption = "Brak połączenia";
       } else {
-        StatusItem.Caption = "Operator: " + e.Operator + " | Podmiot: " + e.Podmiot + " | Firma: ";
+        StatusItem.Caption = "Operator: " + e.Operator + " | Podmiot: " + e.Podmiot + " | Firma: " + e.Firma;
       }
     } catch (Exception ex) {
       MsgU.ErrorStandart(ex.Message);
@@ -239,9 +240,10 @@ public sealed partial class MainForm : FrmStandart {
   /// </summary>
   void OnStartupTimerTick(object sender, EventArgs e) {
     (sender as Timer).Stop();
-    FrmOpcje frmOpcje = new FrmOpcje((sender as Timer).Tag.ToString());
-    if (frmOpcje.ShowDialog() != DialogResult.OK) {
-      System.Environment.Exit(0);
+    using (FrmOpcje frmOpcje = new FrmOpcje((sender as Timer).Tag.ToString())) {
+      if (frmOpcje.ShowDialog() != DialogResult.OK) {
+        System.Environment.Exit(0);
+      }
     }
   }
   #region Reload i wczytywanie danych do pola listy wyboru
