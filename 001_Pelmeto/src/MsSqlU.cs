@@ -108,11 +108,8 @@ namespace Pelmeto.Utils
         public static DataTable WierszeTabeli(object tabela, object kolumna, int id)
         {
             DataTable dt = new DataTable();
-            using (SqlCommand cmd = Polecenie("SELECT * FROM " + tabela + " WHERE " + kolumna + " = @id", null))
-            {
-                cmd.Parameters.AddWithValue("@id", id);
+            using (SqlCommand cmd = Polecenie("SELECT * FROM " + tabela + " WHERE " + kolumna + " = @id", null, new SqlParameter("@id", id)))
                 new SqlDataAdapter(cmd).Fill(dt);
-            }
             return dt;
         }
 
