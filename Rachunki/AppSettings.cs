@@ -16,7 +16,7 @@ public class AppSettings
     public enum ReleaseItemColumns { WziId, WziIdWydaniaZewn, WziIdDokPoz, WziIlosc }
     public enum CuttingColumns { UuIdUslugi, UuCiecie, UuGiecie }
     /// <summary>Kolumny dziennika operacji</summary>
-    public enum bc { DzId, DzIdPracownika, DzIdWiersza1, DzIdWiersza2, DzOperacja, DzPolecenie, DzTabela }
+    public enum JournalColumns { DzId, DzIdPracownika, DzIdWiersza1, DzIdWiersza2, DzOperacja, DzPolecenie, DzTabela }
 
     static readonly Dictionary<Enum, string> naglowki = new Dictionary<Enum, string>
     {
@@ -47,10 +47,4 @@ public class AppSettings
         string naglowek;
         return naglowki.TryGetValue(kolumna, out naglowek) ? naglowek : kolumna.ToString();
     }
-
-    public static string GetColumnAlias(Enum kolumna) { return GetColumnName(kolumna); }
-
-    public static string xn(Enum kolumna) { return GetColumnName(kolumna); }
-
-    public static string GetCaption(Enum kolumna) { return GetColumnName(kolumna); }
 }

@@ -13,16 +13,16 @@ public sealed class AuditLogWriter : MsSqlU
         {
             if (operacja == eOperacje.Dodaj || operacja == eOperacje.Powiel)
             {
-                string cmd = "select top 1 " + a.zb(tabela) + " from "
-                + tabela + " order by " + a.zb(tabela) + " desc";
+                string cmd = "select top 1 " + DbSchema.IdColumn(tabela) + " from "
+                + tabela + " order by " + DbSchema.IdColumn(tabela) + " desc";
                 idWiersza1 = MsSqlU.ExeComToString(cmd);
             }
 
             return MsSqlU.ExeCom("insert into " + eTabl.Zzzqa_Ama_Dziennik + "( "
-                + AppSettings.bc.DzIdPracownika + ", " + AppSettings.bc.DzIdWiersza1 + ", " + AppSettings.bc.DzIdWiersza2 + ", "
-                + AppSettings.bc.DzOperacja + ", " + AppSettings.bc.DzPolecenie + ", " + AppSettings.bc.DzTabela + ResourceStrings.yb(809373130)
-                + LicenseInfo.AuditSequence + ", " + ConvertHelper.s(idWiersza1) + ", " + ConvertHelper.s(idWiersza2) + ", "
-                + (byte)operacja + ", " + ConvertHelper.s(polecenie) + ", " + (int)tabela + ResourceStrings.yb(809373292));
+                + AppSettings.JournalColumns.DzIdPracownika + ", " + AppSettings.JournalColumns.DzIdWiersza1 + ", " + AppSettings.JournalColumns.DzIdWiersza2 + ", "
+                + AppSettings.JournalColumns.DzOperacja + ", " + AppSettings.JournalColumns.DzPolecenie + ", " + AppSettings.JournalColumns.DzTabela + ResourceStrings.GetString(809373130)
+                + LicenseInfo.AuditSequence + ", " + ConvertHelper.ToSqlString(idWiersza1) + ", " + ConvertHelper.ToSqlString(idWiersza2) + ", "
+                + (byte)operacja + ", " + ConvertHelper.ToSqlString(polecenie) + ", " + (int)tabela + ResourceStrings.GetString(809373292));
         }
         return false;
     }

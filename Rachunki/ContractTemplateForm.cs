@@ -54,13 +54,13 @@ public sealed class ContractTemplateForm : FrmStandart
         this.templateId = templateId;
         this.connection = connection;
         this.relatedId = relatedId;
-        labelHeader.Text = ResourceStrings.yb(809371921) + templateName;
+        labelHeader.Text = ResourceStrings.GetString(809371921) + templateName;
     }
 
     private void ContractTemplateForm_Load(object sender, EventArgs e)
     {
-        GridLoader.LoadTemplateItems(gridLeft, templateId, a.ReportScope.Primary, connection);
-        GridLoader.LoadTemplateItems(gridRight, templateId, a.ReportScope.Secondary, connection);
+        GridLoader.LoadTemplateItems(gridLeft, templateId, DbSchema.ReportScope.Primary, connection);
+        GridLoader.LoadTemplateItems(gridRight, templateId, DbSchema.ReportScope.Secondary, connection);
     }
 
     private void ContractTemplateForm_FormClosing(object sender, FormClosingEventArgs e)
@@ -73,31 +73,31 @@ public sealed class ContractTemplateForm : FrmStandart
 
     private bool SaveAll()
     {
-        return SaveGrid(gridLeft, a.ReportScope.Primary) & SaveGrid(gridRight, a.ReportScope.Secondary);
+        return SaveGrid(gridLeft, DbSchema.ReportScope.Primary) & SaveGrid(gridRight, DbSchema.ReportScope.Secondary);
     }
 
-    private bool SaveGrid(GridPodstawowy grid, a.ReportScope scope)
+    private bool SaveGrid(GridPodstawowy grid, DbSchema.ReportScope scope)
     {
         try
         {
             bool saved = true;
-            string keptIds = ResourceStrings.yb(809373409);
+            string keptIds = ResourceStrings.GetString(809373409);
             foreach (DataRow row in (grid.DataSource as DataTable).Select())
             {
-                string query = ResourceStrings.yb(809373417) + AppSettings.PlanTemplateInfo.SkiId + ResourceStrings.yb(809373435) + eTabl.Zzzqa_Anz_SzablonyKontItem
-                    + ResourceStrings.yb(809373390) + AppSettings.PlanTemplateInfo.SkiTypPlanuKont + ResourceStrings.yb(809373392) + (int)scope
-                    + ResourceStrings.yb(809373350) + AppSettings.PlanTemplateInfo.SkiIdSzablonu + ResourceStrings.yb(809373392) + templateId
-                    + ResourceStrings.yb(809373350) + AppSettings.PlanTemplateInfo.SkiIdPlanuKont + ResourceStrings.yb(809373392) + row[ResourceStrings.yb(809373354)];
+                string query = ResourceStrings.GetString(809373417) + AppSettings.PlanTemplateInfo.SkiId + ResourceStrings.GetString(809373435) + eTabl.Zzzqa_Anz_SzablonyKontItem
+                    + ResourceStrings.GetString(809373390) + AppSettings.PlanTemplateInfo.SkiTypPlanuKont + ResourceStrings.GetString(809373392) + (int)scope
+                    + ResourceStrings.GetString(809373350) + AppSettings.PlanTemplateInfo.SkiIdSzablonu + ResourceStrings.GetString(809373392) + templateId
+                    + ResourceStrings.GetString(809373350) + AppSettings.PlanTemplateInfo.SkiIdPlanuKont + ResourceStrings.GetString(809373392) + row[ResourceStrings.GetString(809373354)];
                 int count = MsSqlU.ExeComToInt(query);
                 if (count == 0)
                 {
-                    query = ResourceStrings.yb(809373361) + eTabl.Zzzqa_Anz_SzablonyKontItem + ResourceStrings.yb(809373326)
-                        + AppSettings.PlanTemplateInfo.SkiIdSzablonu + ResourceStrings.yb(809373334) + AppSettings.PlanTemplateInfo.SkiTypPlanuKont + ResourceStrings.yb(809373334) + AppSettings.PlanTemplateInfo.SkiIdPlanuKont
-                        + ResourceStrings.yb(809373341) + templateId + ResourceStrings.yb(809373334) + (int)scope + ResourceStrings.yb(809373334) + row[ResourceStrings.yb(809373354)]
-                        + ResourceStrings.yb(809373292);
+                    query = ResourceStrings.GetString(809373361) + eTabl.Zzzqa_Anz_SzablonyKontItem + ResourceStrings.GetString(809373326)
+                        + AppSettings.PlanTemplateInfo.SkiIdSzablonu + ResourceStrings.GetString(809373334) + AppSettings.PlanTemplateInfo.SkiTypPlanuKont + ResourceStrings.GetString(809373334) + AppSettings.PlanTemplateInfo.SkiIdPlanuKont
+                        + ResourceStrings.GetString(809373341) + templateId + ResourceStrings.GetString(809373334) + (int)scope + ResourceStrings.GetString(809373334) + row[ResourceStrings.GetString(809373354)]
+                        + ResourceStrings.GetString(809373292);
                     if (MsSqlU.ExeCom(query))
                     {
-                        keptIds = keptIds + ResourceStrings.yb(809373334) + row[ResourceStrings.yb(809373354)];
+                        keptIds = keptIds + ResourceStrings.GetString(809373334) + row[ResourceStrings.GetString(809373354)];
                     }
                     else
                     {
@@ -106,15 +106,15 @@ public sealed class ContractTemplateForm : FrmStandart
                 }
                 else
                 {
-                    keptIds = keptIds + ResourceStrings.yb(809373334) + row[ResourceStrings.yb(809373354)];
+                    keptIds = keptIds + ResourceStrings.GetString(809373334) + row[ResourceStrings.GetString(809373354)];
                 }
             }
 
-            string deleteQuery = ResourceStrings.yb(809373300) + eTabl.Zzzqa_Anz_SzablonyKontItem
-                + ResourceStrings.yb(809373390) + AppSettings.PlanTemplateInfo.SkiIdSzablonu + ResourceStrings.yb(809373392) + templateId
-                + ResourceStrings.yb(809373350) + AppSettings.PlanTemplateInfo.SkiTypPlanuKont + ResourceStrings.yb(809373392) + (int)scope
-                + ResourceStrings.yb(809373350) + AppSettings.PlanTemplateInfo.SkiIdPlanuKont + ResourceStrings.yb(809373249) + keptIds
-                + ResourceStrings.yb(809373292);
+            string deleteQuery = ResourceStrings.GetString(809373300) + eTabl.Zzzqa_Anz_SzablonyKontItem
+                + ResourceStrings.GetString(809373390) + AppSettings.PlanTemplateInfo.SkiIdSzablonu + ResourceStrings.GetString(809373392) + templateId
+                + ResourceStrings.GetString(809373350) + AppSettings.PlanTemplateInfo.SkiTypPlanuKont + ResourceStrings.GetString(809373392) + (int)scope
+                + ResourceStrings.GetString(809373350) + AppSettings.PlanTemplateInfo.SkiIdPlanuKont + ResourceStrings.GetString(809373249) + keptIds
+                + ResourceStrings.GetString(809373292);
             return MsSqlU.ExeCom(deleteQuery) && saved;
         }
         catch (Exception ex)
@@ -126,25 +126,25 @@ public sealed class ContractTemplateForm : FrmStandart
 
     private void linkAddLeft_OpenLink(object sender, OpenLinkEventArgs e)
     {
-        ShowAddDialog(gridLeft, a.ReportScope.Primary);
+        ShowAddDialog(gridLeft, DbSchema.ReportScope.Primary);
     }
 
-    private void ShowAddDialog(GridPodstawowy grid, a.ReportScope scope)
+    private void ShowAddDialog(GridPodstawowy grid, DbSchema.ReportScope scope)
     {
         try
         {
-            string currentIds = ResourceStrings.yb(809373409);
+            string currentIds = ResourceStrings.GetString(809373409);
             DataTable table = grid.DataSource as DataTable;
             foreach (DataRow row in table.Select())
             {
-                currentIds = currentIds + ResourceStrings.yb(809373334) + row[ResourceStrings.yb(809373354)];
+                currentIds = currentIds + ResourceStrings.GetString(809373334) + row[ResourceStrings.GetString(809373354)];
             }
 
-            using (an dialog = new an(templateId, relatedId, currentIds, scope, connection))
+            using (AccountSelectionForm dialog = new AccountSelectionForm(templateId, relatedId, currentIds, scope, connection))
             {
                 if (dialog.ShowDialog() == DialogResult.OK)
                 {
-                    AddRows(dialog.zt(), grid);
+                    AddRows(dialog.CheckedRows(), grid);
                 }
             }
         }
@@ -160,7 +160,7 @@ public sealed class ContractTemplateForm : FrmStandart
         foreach (DataRow source in rows)
         {
             DataRow newRow = table.NewRow();
-            newRow[ResourceStrings.yb(809373354)] = source[ResourceStrings.yb(809373354)];
+            newRow[ResourceStrings.GetString(809373354)] = source[ResourceStrings.GetString(809373354)];
             newRow[GeneralUtils.Get((GeneralUtils.ko)2)] = source[GeneralUtils.Get((GeneralUtils.ko)2)];
             newRow[GeneralUtils.Get((GeneralUtils.ko)3)] = source[GeneralUtils.Get((GeneralUtils.ko)3)];
             table.Rows.Add(newRow);
@@ -174,7 +174,7 @@ public sealed class ContractTemplateForm : FrmStandart
 
     private void linkAddRight_OpenLink(object sender, OpenLinkEventArgs e)
     {
-        ShowAddDialog(gridRight, a.ReportScope.Secondary);
+        ShowAddDialog(gridRight, DbSchema.ReportScope.Secondary);
     }
 
     private void linkDeleteRight_OpenLink(object sender, OpenLinkEventArgs e)
@@ -244,37 +244,37 @@ public sealed class ContractTemplateForm : FrmStandart
         splitContainer.FixedPanel = SplitFixedPanel.None;
         splitContainer.Horizontal = false;
         splitContainer.Location = new Point(12, 31);
-        splitContainer.Name = ResourceStrings.yb(809373265);
+        splitContainer.Name = ResourceStrings.GetString(809373265);
         splitContainer.Panel1.Controls.Add(labelLeftTitle);
         splitContainer.Panel1.Controls.Add(linkDeleteLeft);
         splitContainer.Panel1.Controls.Add(linkAddLeft);
         splitContainer.Panel1.Controls.Add(gridLeft);
-        splitContainer.Panel1.Text = ResourceStrings.yb(809373236);
+        splitContainer.Panel1.Text = ResourceStrings.GetString(809373236);
         splitContainer.Panel2.Controls.Add(labelRightTitle);
         splitContainer.Panel2.Controls.Add(linkDeleteRight);
         splitContainer.Panel2.Controls.Add(linkAddRight);
         splitContainer.Panel2.Controls.Add(gridRight);
-        splitContainer.Panel2.Text = ResourceStrings.yb(809373191);
+        splitContainer.Panel2.Text = ResourceStrings.GetString(809373191);
         splitContainer.Size = new Size(718, 455);
         splitContainer.SplitterPosition = 235;
         splitContainer.TabIndex = 769;
-        splitContainer.Text = ResourceStrings.yb(809373265);
+        splitContainer.Text = ResourceStrings.GetString(809373265);
         // 
         // labelLeftTitle
         // 
-        labelLeftTitle.Appearance.Font = new Font(ResourceStrings.yb(809373194), 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(238)));
+        labelLeftTitle.Appearance.Font = new Font(ResourceStrings.GetString(809373194), 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(238)));
         labelLeftTitle.Appearance.TextOptions.HAlignment = HorzAlignment.Far;
         labelLeftTitle.Location = new Point(3, 5);
-        labelLeftTitle.Name = ResourceStrings.yb(809373213);
+        labelLeftTitle.Name = ResourceStrings.GetString(809373213);
         labelLeftTitle.Size = new Size(54, 13);
         labelLeftTitle.TabIndex = 770;
-        labelLeftTitle.Text = ResourceStrings.yb(809373673);
+        labelLeftTitle.Text = ResourceStrings.GetString(809373673);
         // 
         // linkDeleteLeft
         // 
-        linkDeleteLeft.EditValue = ResourceStrings.yb(809373688);
+        linkDeleteLeft.EditValue = ResourceStrings.GetString(809373688);
         linkDeleteLeft.Location = new Point(114, 3);
-        linkDeleteLeft.Name = ResourceStrings.yb(809373641);
+        linkDeleteLeft.Name = ResourceStrings.GetString(809373641);
         linkDeleteLeft.Properties.Appearance.BackColor = Color.Transparent;
         linkDeleteLeft.Properties.Appearance.Options.UseBackColor = true;
         linkDeleteLeft.Properties.BorderStyle = BorderStyles.NoBorder;
@@ -284,9 +284,9 @@ public sealed class ContractTemplateForm : FrmStandart
         // 
         // linkAddLeft
         // 
-        linkAddLeft.EditValue = ResourceStrings.yb(809373601);
+        linkAddLeft.EditValue = ResourceStrings.GetString(809373601);
         linkAddLeft.Location = new Point(74, 3);
-        linkAddLeft.Name = ResourceStrings.yb(809373621);
+        linkAddLeft.Name = ResourceStrings.GetString(809373621);
         linkAddLeft.Properties.Appearance.BackColor = Color.Transparent;
         linkAddLeft.Properties.Appearance.Options.UseBackColor = true;
         linkAddLeft.Properties.BorderStyle = BorderStyles.NoBorder;
@@ -298,25 +298,25 @@ public sealed class ContractTemplateForm : FrmStandart
         // 
         gridLeft.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
         gridLeft.Location = new Point(0, 22);
-        gridLeft.Name = ResourceStrings.yb(809373580);
+        gridLeft.Name = ResourceStrings.GetString(809373580);
         gridLeft.Size = new Size(718, 212);
         gridLeft.TabIndex = 764;
         // 
         // labelRightTitle
         // 
-        labelRightTitle.Appearance.Font = new Font(ResourceStrings.yb(809373194), 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(238)));
+        labelRightTitle.Appearance.Font = new Font(ResourceStrings.GetString(809373194), 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(238)));
         labelRightTitle.Appearance.TextOptions.HAlignment = HorzAlignment.Far;
         labelRightTitle.Location = new Point(3, 4);
-        labelRightTitle.Name = ResourceStrings.yb(809373592);
+        labelRightTitle.Name = ResourceStrings.GetString(809373592);
         labelRightTitle.Size = new Size(36, 13);
         labelRightTitle.TabIndex = 791;
-        labelRightTitle.Text = ResourceStrings.yb(809373556);
+        labelRightTitle.Text = ResourceStrings.GetString(809373556);
         // 
         // linkDeleteRight
         // 
-        linkDeleteRight.EditValue = ResourceStrings.yb(809373688);
+        linkDeleteRight.EditValue = ResourceStrings.GetString(809373688);
         linkDeleteRight.Location = new Point(114, 2);
-        linkDeleteRight.Name = ResourceStrings.yb(809373510);
+        linkDeleteRight.Name = ResourceStrings.GetString(809373510);
         linkDeleteRight.Properties.Appearance.BackColor = Color.Transparent;
         linkDeleteRight.Properties.Appearance.Options.UseBackColor = true;
         linkDeleteRight.Properties.BorderStyle = BorderStyles.NoBorder;
@@ -326,9 +326,9 @@ public sealed class ContractTemplateForm : FrmStandart
         // 
         // linkAddRight
         // 
-        linkAddRight.EditValue = ResourceStrings.yb(809373601);
+        linkAddRight.EditValue = ResourceStrings.GetString(809373601);
         linkAddRight.Location = new Point(74, 2);
-        linkAddRight.Name = ResourceStrings.yb(809373534);
+        linkAddRight.Name = ResourceStrings.GetString(809373534);
         linkAddRight.Properties.Appearance.BackColor = Color.Transparent;
         linkAddRight.Properties.Appearance.Options.UseBackColor = true;
         linkAddRight.Properties.BorderStyle = BorderStyles.NoBorder;
@@ -340,7 +340,7 @@ public sealed class ContractTemplateForm : FrmStandart
         // 
         gridRight.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
         gridRight.Location = new Point(0, 21);
-        gridRight.Name = ResourceStrings.yb(809373493);
+        gridRight.Name = ResourceStrings.GetString(809373493);
         gridRight.Size = new Size(718, 194);
         gridRight.TabIndex = 765;
         // 
@@ -350,13 +350,13 @@ public sealed class ContractTemplateForm : FrmStandart
         // 
         // labelHeader
         // 
-        labelHeader.Appearance.Font = new Font(ResourceStrings.yb(809373194), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(238)));
+        labelHeader.Appearance.Font = new Font(ResourceStrings.GetString(809373194), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(238)));
         labelHeader.Appearance.TextOptions.HAlignment = HorzAlignment.Far;
         labelHeader.Location = new Point(15, 12);
-        labelHeader.Name = ResourceStrings.yb(809373444);
+        labelHeader.Name = ResourceStrings.GetString(809373444);
         labelHeader.Size = new Size(61, 13);
         labelHeader.TabIndex = 771;
-        labelHeader.Text = ResourceStrings.yb(809373459);
+        labelHeader.Text = ResourceStrings.GetString(809373459);
         // 
         // ContractTemplateForm
         // 
@@ -369,9 +369,9 @@ public sealed class ContractTemplateForm : FrmStandart
         FormBorderStyle = FormBorderStyle.Sizable;
         MaximizeBox = true;
         MinimumSize = new Size(600, 450);
-        Name = ResourceStrings.yb(809372898);
+        Name = ResourceStrings.GetString(809372898);
         ShowIcon = true;
-        Text = ResourceStrings.yb(809372925);
+        Text = ResourceStrings.GetString(809372925);
         Load += new EventHandler(ContractTemplateForm_Load);
         FormClosing += new FormClosingEventHandler(ContractTemplateForm_FormClosing);
         Controls.SetChildIndex(splitContainer, 0);

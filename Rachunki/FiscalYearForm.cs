@@ -57,7 +57,7 @@ public sealed class FiscalYearForm : FrmStandart
         {
             MsgU.ErrorStandart(ex.Message);
         }
-        GridLoader.LoadPlanGrid(gridPlan, fiscalYearId, ResourceStrings.Get(809373409), a.ReportScope.Primary, connection);
+        GridLoader.LoadPlanGrid(gridPlan, fiscalYearId, ResourceStrings.Get(809373409), DbSchema.ReportScope.Primary, connection);
     }
 
     private void linkItems_OpenLink(object sender, OpenLinkEventArgs e)

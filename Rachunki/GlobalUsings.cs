@@ -1,4 +1,4 @@
 // Te same słowniki i nazwy kolumn są w plikach używane także bez nazwy klasy
 global using static AppSettings;
 global using static EnumTexts;
-global using ReportScope = a.ReportScope;
+global using ReportScope = DbSchema.ReportScope;

@@ -153,17 +153,17 @@ internal sealed partial class GridLoader
                 ResourceStrings.Get(809395199), AppSettings.ProductionOrderColumns.ZpId,
                 ResourceStrings.Get(809380988), GeneralUtils.SqlParameter.dok_Id,
                 ResourceStrings.Get(809395144), AppSettings.ProductionOrderColumns.ZpRodzaj,
-                ResourceStrings.Get(809397854), AppSettings.GetColumnAlias(AppSettings.ProductionOrderColumns.ZpRodzaj),
+                ResourceStrings.Get(809397854), AppSettings.GetColumnName(AppSettings.ProductionOrderColumns.ZpRodzaj),
                 ResourceStrings.Get(809397794), AppSettings.ProductionOrderColumns.ZpTypCiecia,
-                ResourceStrings.Get(809397854), AppSettings.GetColumnAlias(AppSettings.ProductionOrderColumns.ZpTypCiecia),
+                ResourceStrings.Get(809397854), AppSettings.GetColumnName(AppSettings.ProductionOrderColumns.ZpTypCiecia),
                 ResourceStrings.Get(809397794), AppSettings.ProductionOrderColumns.ZpNumerPelny,
-                ResourceStrings.Get(809397854), AppSettings.GetColumnAlias(AppSettings.ProductionOrderColumns.ZpNumerPelny),
+                ResourceStrings.Get(809397854), AppSettings.GetColumnName(AppSettings.ProductionOrderColumns.ZpNumerPelny),
                 ResourceStrings.Get(809397794), AppSettings.ProductionOrderColumns.ZpData,
-                ResourceStrings.Get(809397854), AppSettings.GetColumnAlias(AppSettings.ProductionOrderColumns.ZpData),
+                ResourceStrings.Get(809397854), AppSettings.GetColumnName(AppSettings.ProductionOrderColumns.ZpData),
                 ResourceStrings.Get(809397794), AppSettings.ProductionOrderColumns.ZpDataPoczRealiz,
-                ResourceStrings.Get(809397854), AppSettings.GetColumnAlias(AppSettings.ProductionOrderColumns.ZpDataPoczRealiz),
+                ResourceStrings.Get(809397854), AppSettings.GetColumnName(AppSettings.ProductionOrderColumns.ZpDataPoczRealiz),
                 ResourceStrings.Get(809397794), AppSettings.ProductionOrderColumns.ZpDataKoncRealiz,
-                ResourceStrings.Get(809397854), AppSettings.GetColumnAlias(AppSettings.ProductionOrderColumns.ZpDataKoncRealiz),
+                ResourceStrings.Get(809397854), AppSettings.GetColumnName(AppSettings.ProductionOrderColumns.ZpDataKoncRealiz),
                 ResourceStrings.Get(809397794), GeneralUtils.SqlPart.uz_Imie,
                 ResourceStrings.Get(809370948), GeneralUtils.SqlPart.uz_Nazwisko,
                 ResourceStrings.Get(809395108), AppSettings.PlanItemColumns.ZpiIlosc,
@@ -202,9 +202,9 @@ internal sealed partial class GridLoader
                 ResourceStrings.Get(809395199), AppSettings.ReleaseColumns.WzId,
                 ResourceStrings.Get(809380988), GeneralUtils.SqlParameter.dok_Id,
                 ResourceStrings.Get(809395144), AppSettings.ReleaseColumns.WzNumerPelny,
-                ResourceStrings.Get(809397854), AppSettings.GetColumnAlias(AppSettings.ReleaseColumns.WzNumerPelny),
+                ResourceStrings.Get(809397854), AppSettings.GetColumnName(AppSettings.ReleaseColumns.WzNumerPelny),
                 ResourceStrings.Get(809397794), AppSettings.ReleaseColumns.WzData,
-                ResourceStrings.Get(809397854), AppSettings.GetColumnAlias(AppSettings.ReleaseColumns.WzData),
+                ResourceStrings.Get(809397854), AppSettings.GetColumnName(AppSettings.ReleaseColumns.WzData),
                 ResourceStrings.Get(809397794), GeneralUtils.SqlField.adr_Nazwa,
                 ResourceStrings.Get(809394386), GeneralUtils.SqlPart.uz_Imie,
                 ResourceStrings.Get(809370948), GeneralUtils.SqlPart.uz_Nazwisko,
@@ -319,14 +319,14 @@ internal sealed partial class GridLoader
                     cutTypeEdit.Items.Add(new ImageComboBoxItem(Dictionaries.GetDisplayName(cutType), (int)cutType, -1));
                 }
             }
-            productionOrdersView.Columns[AppSettings.GetColumnAlias(AppSettings.ProductionOrderColumns.ZpTypCiecia)].ColumnEdit = cutTypeEdit;
+            productionOrdersView.Columns[AppSettings.GetColumnName(AppSettings.ProductionOrderColumns.ZpTypCiecia)].ColumnEdit = cutTypeEdit;
 
             RepositoryItemImageComboBox serviceKindEdit = new RepositoryItemImageComboBox();
             foreach (Dictionaries.ServiceKind serviceKind in Enum.GetValues(typeof(Dictionaries.ServiceKind)))
             {
                 serviceKindEdit.Items.Add(new ImageComboBoxItem(Dictionaries.GetDisplayName(serviceKind), (int)serviceKind, -1));
             }
-            productionOrdersView.Columns[AppSettings.GetColumnAlias(AppSettings.ProductionOrderColumns.ZpRodzaj)].ColumnEdit = serviceKindEdit;
+            productionOrdersView.Columns[AppSettings.GetColumnName(AppSettings.ProductionOrderColumns.ZpRodzaj)].ColumnEdit = serviceKindEdit;
 
             productionOrdersTable.Columns[ResourceStrings.Get(809394234)].Expression = ResourceStrings.Get(809394435);
             productionOrdersView.Columns[ResourceStrings.Get(809394234)].ColumnEdit = progressEdit;

@@ -442,17 +442,17 @@ internal sealed partial class GridLoader
 		string sql =
 			ResourceStrings.Get(809373417) + AppSettings.CompanyInfo.SkId
 			+ ResourceStrings.Get(809380988) + AppSettings.CompanyInfo.SkNazwa
-			+ ResourceStrings.Get(809397854) + AppSettings.GetCaption(AppSettings.CompanyInfo.SkNazwa)
+			+ ResourceStrings.Get(809397854) + AppSettings.GetColumnName(AppSettings.CompanyInfo.SkNazwa)
 			+ ResourceStrings.Get(809397794) + AppSettings.CompanyInfo.SkSymbolRokObrotowy
-			+ ResourceStrings.Get(809397854) + AppSettings.GetCaption(AppSettings.CompanyInfo.SkSymbolRokObrotowy)
+			+ ResourceStrings.Get(809397854) + AppSettings.GetColumnName(AppSettings.CompanyInfo.SkSymbolRokObrotowy)
 			+ ResourceStrings.Get(809397794) + AppSettings.CompanyInfo.SkRewSerwer
-			+ ResourceStrings.Get(809397854) + AppSettings.GetCaption(AppSettings.CompanyInfo.SkRewSerwer)
+			+ ResourceStrings.Get(809397854) + AppSettings.GetColumnName(AppSettings.CompanyInfo.SkRewSerwer)
 			+ ResourceStrings.Get(809397794) + AppSettings.CompanyInfo.SkRewBaza
-			+ ResourceStrings.Get(809397854) + AppSettings.GetCaption(AppSettings.CompanyInfo.SkRewBaza)
+			+ ResourceStrings.Get(809397854) + AppSettings.GetColumnName(AppSettings.CompanyInfo.SkRewBaza)
 			+ ResourceStrings.Get(809397794) + AppSettings.CompanyInfo.SkRewLogin
-			+ ResourceStrings.Get(809397854) + AppSettings.GetCaption(AppSettings.CompanyInfo.SkRewLogin)
+			+ ResourceStrings.Get(809397854) + AppSettings.GetColumnName(AppSettings.CompanyInfo.SkRewLogin)
 			+ ResourceStrings.Get(809397794) + AppSettings.CompanyInfo.SkRewAutent
-			+ ResourceStrings.Get(809397854) + AppSettings.GetCaption(AppSettings.CompanyInfo.SkRewAutent)
+			+ ResourceStrings.Get(809397854) + AppSettings.GetColumnName(AppSettings.CompanyInfo.SkRewAutent)
 			+ ResourceStrings.Get(809402085) + eTabl.Zzzqa_Anz_SzablonyKont
 			+ ResourceStrings.Get(809380899) + AppSettings.CompanyInfo.SkNazwa;
 

@@ -22,27 +22,27 @@ public static class ImageResources
     public static Image Image08() { return Pusty(16); }
     public static Image Image09() { return Pusty(16); }
     public static Image Image10() { return Pusty(16); }
-    public static Image gp() { return Pusty(16); }
-    public static Image gq() { return Pusty(32); }
-    public static Image hf() { return Pusty(16); }
-    public static Image hg() { return Pusty(32); }
-    public static Image hi() { return Pusty(16); }
-    public static Image hj() { return Pusty(32); }
-    public static Image hl() { return Pusty(16); }
-    public static Image hm() { return Pusty(32); }
-    public static Image ho() { return Pusty(16); }
-    public static Image hp() { return Pusty(32); }
-    public static Image hu() { return Pusty(16); }
-    public static Image hv() { return Pusty(32); }
-    public static Image hx() { return Pusty(16); }
-    public static Image hy() { return Pusty(32); }
-    public static Image ik() { return Pusty(32); }
-    public static Image im() { return Pusty(16); }
-    public static Image io() { return Pusty(32); }
-    public static Image iq() { return Pusty(16); }
-    public static Image ir() { return Pusty(32); }
-    public static Image iv() { return Pusty(16); }
-    public static Image iw() { return Pusty(32); }
-    public static Image jb() { return Pusty(16); }
-    public static Image jc() { return Pusty(32); }
+    public static Image FullScreenGlyph() { return Pusty(16); }
+    public static Image FullScreenLargeGlyph() { return Pusty(32); }
+    public static Image ClearGlyph() { return Pusty(16); }
+    public static Image ClearLargeGlyph() { return Pusty(32); }
+    public static Image DeleteGlyph() { return Pusty(16); }
+    public static Image DeleteLargeGlyph() { return Pusty(32); }
+    public static Image PrintGlyph() { return Pusty(16); }
+    public static Image PrintLargeGlyph() { return Pusty(32); }
+    public static Image AddGlyph() { return Pusty(16); }
+    public static Image AddLargeGlyph() { return Pusty(32); }
+    public static Image CloseGlyph() { return Pusty(16); }
+    public static Image CloseLargeGlyph() { return Pusty(32); }
+    public static Image PrintAllGlyph() { return Pusty(16); }
+    public static Image PrintAllLargeGlyph() { return Pusty(32); }
+    public static Image ListLargeGlyph() { return Pusty(32); }
+    public static Image SaveLayoutGlyph() { return Pusty(16); }
+    public static Image SaveLayoutLargeGlyph() { return Pusty(32); }
+    public static Image RefreshGlyph() { return Pusty(16); }
+    public static Image RefreshLargeGlyph() { return Pusty(32); }
+    public static Image UnlockGlyph() { return Pusty(16); }
+    public static Image UnlockLargeGlyph() { return Pusty(32); }
+    public static Image ExitGlyph() { return Pusty(16); }
+    public static Image ExitLargeGlyph() { return Pusty(32); }
 }

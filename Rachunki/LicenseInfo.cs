@@ -17,7 +17,7 @@ public sealed class LicenseInfo : GloU
     {
         string cmdTekst = "SELECT * "
         + " FROM " + eTabl.Zzzqa_Rfz_Ustawienia
-        + " WHERE " + AppSettings.UserInfo.UsId + ResourceStrings.yb(809371206);
+        + " WHERE " + AppSettings.UserInfo.UsId + ResourceStrings.GetString(809371206);
         DataRow dtrWierszUstw = MsSqlU.ExeComToDataRow(cmdTekst);
         return FormatLicenseText(dtrWierszUstw);
     }
@@ -59,7 +59,7 @@ public sealed class LicenseInfo : GloU
         }
 
         string zwroc = "" + "MaPracaW: "
-            + Assembly.GetExecutingAssembly().GetName().Name + " " + Assembly.GetExecutingAssembly().GetName().Version.ToString(3) + ResourceStrings.yb(809388948) + Environment.NewLine
+            + Assembly.GetExecutingAssembly().GetName().Name + " " + Assembly.GetExecutingAssembly().GetName().Version.ToString(3) + ResourceStrings.GetString(809388948) + Environment.NewLine
             + "Licencja: " + licNrRpt + Environment.NewLine
             + "Wydana dla: " + licNazwa;
         return zwroc;

@@ -260,27 +260,27 @@ partial class MainForm
         // closeItem
         // 
         this.closeItem.Caption = "Nowa";
-        this.closeItem.Glyph = global::ImageResources.hu();
+        this.closeItem.Glyph = global::ImageResources.CloseGlyph();
         this.closeItem.Id = 43;
-        this.closeItem.LargeGlyph = global::ImageResources.hv();
+        this.closeItem.LargeGlyph = global::ImageResources.CloseLargeGlyph();
         this.closeItem.Name = "bResetuj";
         this.closeItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.DeleteTemplate);
         // 
         // clearItem
         // 
         this.clearItem.Caption = "Dodaj";
-        this.clearItem.Glyph = global::ImageResources.hf();
+        this.clearItem.Glyph = global::ImageResources.ClearGlyph();
         this.clearItem.Id = 14;
-        this.clearItem.LargeGlyph = global::ImageResources.hg();
+        this.clearItem.LargeGlyph = global::ImageResources.ClearLargeGlyph();
         this.clearItem.Name = "bDodaj";
         this.clearItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OpenDocument);
         // 
         // unlockItem
         // 
         this.unlockItem.Caption = "Kopiuj";
-        this.unlockItem.Glyph = global::ImageResources.iv();
+        this.unlockItem.Glyph = global::ImageResources.UnlockGlyph();
         this.unlockItem.Id = 59;
-        this.unlockItem.LargeGlyph = global::ImageResources.iw();
+        this.unlockItem.LargeGlyph = global::ImageResources.UnlockLargeGlyph();
         this.unlockItem.Name = "barButtonItem5";
         this.unlockItem.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
         this.unlockItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.DisableInternetShop);
@@ -288,9 +288,9 @@ partial class MainForm
         // fullScreenItem
         // 
         this.fullScreenItem.Caption = "Zatwierdź";
-        this.fullScreenItem.Glyph = global::ImageResources.gp();
+        this.fullScreenItem.Glyph = global::ImageResources.FullScreenGlyph();
         this.fullScreenItem.Id = 56;
-        this.fullScreenItem.LargeGlyph = global::ImageResources.gq();
+        this.fullScreenItem.LargeGlyph = global::ImageResources.FullScreenLargeGlyph();
         this.fullScreenItem.Name = "bCommit";
         this.fullScreenItem.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
         this.fullScreenItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.EnableInternetShop);
@@ -327,18 +327,18 @@ partial class MainForm
         // refreshItem
         // 
         this.refreshItem.Caption = "Operacja";
-        this.refreshItem.Glyph = global::ImageResources.iq();
+        this.refreshItem.Glyph = global::ImageResources.RefreshGlyph();
         this.refreshItem.Id = 4;
-        this.refreshItem.LargeGlyph = global::ImageResources.ir();
+        this.refreshItem.LargeGlyph = global::ImageResources.RefreshLargeGlyph();
         this.refreshItem.Name = "bOperacja";
         this.refreshItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bOperacja_ItemClick);
         // 
         // addItem
         // 
         this.addItem.Caption = "Przelicz cenę";
-        this.addItem.Glyph = global::ImageResources.ho();
+        this.addItem.Glyph = global::ImageResources.AddGlyph();
         this.addItem.Id = 31;
-        this.addItem.LargeGlyph = global::ImageResources.hp();
+        this.addItem.LargeGlyph = global::ImageResources.AddLargeGlyph();
         this.addItem.Name = "bPrzelicz";
         this.addItem.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
         this.addItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bPrzelicz_ItemClick);
@@ -354,9 +354,9 @@ partial class MainForm
         // saveLayoutItem
         // 
         this.saveLayoutItem.Caption = "Zapisz";
-        this.saveLayoutItem.Glyph = global::ImageResources.im();
+        this.saveLayoutItem.Glyph = global::ImageResources.SaveLayoutGlyph();
         this.saveLayoutItem.Id = 57;
-        this.saveLayoutItem.LargeGlyph = global::ImageResources.io();
+        this.saveLayoutItem.LargeGlyph = global::ImageResources.SaveLayoutLargeGlyph();
         this.saveLayoutItem.Name = "barButtonItem6";
         this.saveLayoutItem.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
         this.saveLayoutItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem6_ItemClick);
@@ -414,9 +414,9 @@ partial class MainForm
         // printAllItem
         // 
         this.printAllItem.Caption = "Wykonaj";
-        this.printAllItem.Glyph = global::ImageResources.hx();
+        this.printAllItem.Glyph = global::ImageResources.PrintAllGlyph();
         this.printAllItem.Id = 50;
-        this.printAllItem.LargeGlyph = global::ImageResources.hy();
+        this.printAllItem.LargeGlyph = global::ImageResources.PrintAllLargeGlyph();
         this.printAllItem.Name = "btnWykonajAnalize";
         this.printAllItem.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
         this.printAllItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnWykonajAnalize_ItemClick);
@@ -424,27 +424,27 @@ partial class MainForm
         // exitTrayItem
         // 
         this.exitTrayItem.Caption = "Podgląd";
-        this.exitTrayItem.Glyph = global::ImageResources.jb();
+        this.exitTrayItem.Glyph = global::ImageResources.ExitGlyph();
         this.exitTrayItem.Id = 48;
-        this.exitTrayItem.LargeGlyph = global::ImageResources.jc();
+        this.exitTrayItem.LargeGlyph = global::ImageResources.ExitLargeGlyph();
         this.exitTrayItem.Name = "barButtonItem2";
         this.exitTrayItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem2_ItemClick);
         // 
         // deleteItem
         // 
         this.deleteItem.Caption = "Rachunek";
-        this.deleteItem.Glyph = global::ImageResources.hi();
+        this.deleteItem.Glyph = global::ImageResources.DeleteGlyph();
         this.deleteItem.Id = 33;
-        this.deleteItem.LargeGlyph = global::ImageResources.hj();
+        this.deleteItem.LargeGlyph = global::ImageResources.DeleteLargeGlyph();
         this.deleteItem.Name = "bRachunek";
         this.deleteItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bRachunek_ItemClick);
         // 
         // printItem
         // 
         this.printItem.Caption = "Faktura";
-        this.printItem.Glyph = global::ImageResources.hl();
+        this.printItem.Glyph = global::ImageResources.PrintGlyph();
         this.printItem.Id = 6;
-        this.printItem.LargeGlyph = global::ImageResources.hm();
+        this.printItem.LargeGlyph = global::ImageResources.PrintLargeGlyph();
         this.printItem.Name = "bFaktura";
         this.printItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bFaktura_ItemClick);
         // 
@@ -604,7 +604,7 @@ partial class MainForm
         // 
         this.editItem.Caption = "Przelicz cenę";
         this.editItem.Id = 32;
-        this.editItem.Name = ResourceStrings.yb(809376771);
+        this.editItem.Name = ResourceStrings.GetString(809376771);
         this.editItem.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
         this.editItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bPrzelicz_ItemClick);
         // 
@@ -637,10 +637,10 @@ partial class MainForm
         // 
         // minimizeItem
         // 
-        this.minimizeItem.Caption = ResourceStrings.yb(809377066);
+        this.minimizeItem.Caption = ResourceStrings.GetString(809377066);
         this.minimizeItem.Id = 44;
-        this.minimizeItem.Name = ResourceStrings.yb(809377031);
-        toolTipTitleItem7.Text = ResourceStrings.yb(809377055);
+        this.minimizeItem.Name = ResourceStrings.GetString(809377031);
+        toolTipTitleItem7.Text = ResourceStrings.GetString(809377055);
         superToolTip7.Items.Add(toolTipTitleItem7);
         this.minimizeItem.SuperTip = superToolTip7;
         this.minimizeItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.DeleteTemplate);
@@ -874,14 +874,14 @@ partial class MainForm
         // navItemList
         // 
         this.navItemList.Caption = "Nowy";
-        this.navItemList.LargeImage = global::ImageResources.ik();
+        this.navItemList.LargeImage = global::ImageResources.ListLargeGlyph();
         this.navItemList.Name = "nbBarkody";
         this.navItemList.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(this.OpenTemplatesFromNav);
         // 
         // navItemChart
         // 
         this.navItemChart.Caption = "Ukryj";
-        this.navItemChart.LargeImage = global::ImageResources.hg();
+        this.navItemChart.LargeImage = global::ImageResources.ClearLargeGlyph();
         this.navItemChart.Name = "nbOk";
         this.navItemChart.Visible = false;
         this.navItemChart.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(this.OpenInvoiceRegisterFromNav);
@@ -889,7 +889,7 @@ partial class MainForm
         // navItemLog
         // 
         this.navItemLog.Caption = "Kopiuj";
-        this.navItemLog.LargeImage = global::ImageResources.iw();
+        this.navItemLog.LargeImage = global::ImageResources.UnlockLargeGlyph();
         this.navItemLog.Name = "nbZrezygnuj";
         this.navItemLog.Visible = false;
         this.navItemLog.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(this.OpenShipmentsFromNav);
@@ -897,7 +897,7 @@ partial class MainForm
         // navItemSettings
         // 
         this.navItemSettings.Caption = "Zatwierdź";
-        this.navItemSettings.LargeImage = global::ImageResources.gq();
+        this.navItemSettings.LargeImage = global::ImageResources.FullScreenLargeGlyph();
         this.navItemSettings.Name = "navBarItem5";
         this.navItemSettings.Visible = false;
         this.navItemSettings.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(this.OpenJournalFromNav);
@@ -917,14 +917,14 @@ partial class MainForm
         // navItemSummary
         // 
         this.navItemSummary.Caption = "Operacja";
-        this.navItemSummary.LargeImage = global::ImageResources.ir();
+        this.navItemSummary.LargeImage = global::ImageResources.RefreshLargeGlyph();
         this.navItemSummary.Name = "nbDodaj";
         this.navItemSummary.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(this.StartNavStepOne);
         // 
         // navItemDetails
         // 
         this.navItemDetails.Caption = "Edytuj";
-        this.navItemDetails.LargeImage = global::ImageResources.hp();
+        this.navItemDetails.LargeImage = global::ImageResources.AddLargeGlyph();
         this.navItemDetails.Name = "nbEdytuj";
         this.navItemDetails.Visible = false;
         this.navItemDetails.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(this.StartNavStepTwo);
@@ -932,7 +932,7 @@ partial class MainForm
         // navItemExport
         // 
         this.navItemExport.Caption = "Wyszukaj";
-        this.navItemExport.LargeImage = global::ImageResources.io();
+        this.navItemExport.LargeImage = global::ImageResources.SaveLayoutLargeGlyph();
         this.navItemExport.Name = "navBarItem7";
         this.navItemExport.Visible = false;
         this.navItemExport.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(this.NavBarNoOp);
@@ -1065,7 +1065,7 @@ partial class MainForm
         // LookUpSecondary
         // 
         this.LookUpSecondary.Location = new System.Drawing.Point(197, 5);
-        this.LookUpSecondary.Name = ResourceStrings.yb(809375407);
+        this.LookUpSecondary.Name = ResourceStrings.GetString(809375407);
         this.LookUpSecondary.Properties.BestFitMode = DevExpress.XtraEditors.Controls.BestFitMode.BestFitResizePopup;
         this.LookUpSecondary.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
         new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
@@ -1082,7 +1082,7 @@ partial class MainForm
         // LookUpTertiary
         // 
         this.LookUpTertiary.Location = new System.Drawing.Point(252, 5);
-        this.LookUpTertiary.Name = ResourceStrings.yb(809375423);
+        this.LookUpTertiary.Name = ResourceStrings.GetString(809375423);
         this.LookUpTertiary.Properties.BestFitMode = DevExpress.XtraEditors.Controls.BestFitMode.BestFitResizePopup;
         this.LookUpTertiary.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
         new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});

@@ -130,7 +130,7 @@ public sealed partial class MainForm : FrmStandart
 					{
 						// rok obrotowy
 						int _wlAc = MsSqlU.ExeComToInt(ResourceStrings.Get(809373417) + GeneralUtils.FiscalYearColumns.Id + ResourceStrings.Get(809373435) + GeneralUtils.SqlOperator.FiscalYears
-							+ ResourceStrings.Get(809373390) + GeneralUtils.FiscalYearColumns.Symbol + ResourceStrings.Get(809373392) + ConvertHelper.ToText(_xi[AppSettings.CompanyInfo.SkSymbolRokObrotowy.ToString()])
+							+ ResourceStrings.Get(809373390) + GeneralUtils.FiscalYearColumns.Symbol + ResourceStrings.Get(809373392) + ConvertHelper.ToSqlString(_xi[AppSettings.CompanyInfo.SkSymbolRokObrotowy.ToString()])
 							, _c0);
 						if (_wlAc > 0)
 						{
@@ -389,7 +389,7 @@ public sealed partial class MainForm : FrmStandart
 					_pi = _ld.SelectedPath;
 					// zapisuje do bazy...
 					MsSqlU.ExeCom(ResourceStrings.Get(809373146) + eTabl.Zzzqa_Rfz_Ustawienia + ResourceStrings.Get(809373100)
-						+ AppSettings.UserInfo.UsKatalog + ResourceStrings.Get(809373392) + ConvertHelper.ToText(_ld.SelectedPath)
+						+ AppSettings.UserInfo.UsKatalog + ResourceStrings.Get(809373392) + ConvertHelper.ToSqlString(_ld.SelectedPath)
 						+ ResourceStrings.Get(809373390) + AppSettings.UserInfo.UsId + ResourceStrings.Get(809371206));
 				}
 				else

@@ -14,6 +14,4 @@ public static class ResourceStrings
     }
 
     public static string Get(int numer) { return GetString(numer); }
-
-    public static string yb(int numer) { return GetString(numer); }
 }

@@ -19,12 +19,6 @@ namespace Pelmeto.Utils
             return "'" + data.ToString("yyyy-MM-ddTHH:mm:ss") + "'";
         }
 
-        public static string s(object wartosc) { return ToSqlString(wartosc); }
-
-        public static string ToText(object wartosc) { return ToSqlString(wartosc); }
-
-        public static string d(DateTime data) { return ToSqlDate(data); }
-
         public static int StrToInt(string tekst)
         {
             int wynik;

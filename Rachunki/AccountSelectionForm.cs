@@ -11,16 +11,16 @@ using Pelmeto.Utils;
 /// <summary>
 /// Wybór kont planu kont (roku obrotowego) do dodania do szablonu
 /// </summary>
-public sealed class an : FrmStandart
+public sealed class AccountSelectionForm : FrmStandart
 {
     private const string kolumnaWybor = "Wybor";
     private GridPodstawowy grid = new GridPodstawowy();
     private int relatedId = 0;
     private string currentIds = string.Empty;
-    private a.ReportScope scope;
+    private DbSchema.ReportScope scope;
     private SqlConnection connection;
 
-    public an(int templateId, int relatedId, string currentIds, a.ReportScope scope, SqlConnection connection)
+    public AccountSelectionForm(int templateId, int relatedId, string currentIds, DbSchema.ReportScope scope, SqlConnection connection)
     {
         this.relatedId = relatedId;
         this.currentIds = currentIds;
@@ -34,10 +34,10 @@ public sealed class an : FrmStandart
         btnOk.Location = new Point(432, 415);
         btnCancel.Location = new Point(513, 415);
         Controls.Add(grid);
-        Load += new EventHandler(an_Load);
+        Load += new EventHandler(AccountSelectionForm_Load);
     }
 
-    private void an_Load(object sender, EventArgs e)
+    private void AccountSelectionForm_Load(object sender, EventArgs e)
     {
         try
         {
@@ -66,7 +66,7 @@ public sealed class an : FrmStandart
     }
 
     /// <summary>Zaznaczone wiersze</summary>
-    public IEnumerable<DataRow> zt()
+    public IEnumerable<DataRow> CheckedRows()
     {
         DataTable table = grid.DataSource as DataTable;
         if (table == null || !table.Columns.Contains(kolumnaWybor))

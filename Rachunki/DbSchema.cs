@@ -3,12 +3,12 @@ using Pelmeto;
 /// <summary>
 /// Zakresy planu kont szablonu oraz kolumny identyfikatorów tabel
 /// </summary>
-public class a
+public class DbSchema
 {
     public enum ReportScope { Primary = 1, Secondary = 2, Mechanika = 3 }
 
     /// <summary>Kolumna identyfikatora wiersza tabeli</summary>
-    public static string zb(eTabl tabela)
+    public static string IdColumn(eTabl tabela)
     {
         switch (tabela)
         {
@@ -17,7 +17,7 @@ public class a
             case eTabl.Zzzqa_Ama_ZlecProdItem: return PlanItemColumns.ZpiId.ToString();
             case eTabl.Zzzqa_Ama_WydanieZewn: return ReleaseColumns.WzId.ToString();
             case eTabl.Zzzqa_Ama_WydanieZewnItem: return ReleaseItemColumns.WziId.ToString();
-            case eTabl.Zzzqa_Ama_Dziennik: return bc.DzId.ToString();
+            case eTabl.Zzzqa_Ama_Dziennik: return JournalColumns.DzId.ToString();
             case eTabl.Zzzqa_Rfz_Pamietanie: return ParamNames.PaId.ToString();
             case eTabl.Zzzqa_Rfz_Ustawienia: return UserInfo.UsId.ToString();
             default: return "Id";
