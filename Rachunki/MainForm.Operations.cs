@@ -28,16 +28,16 @@ public sealed partial class MainForm : FrmStandart
 			if (this.gridView.FocusedRowHandle >= 0)
 			{
 				// usuwanie wiersza
-				int _wlAp = (int)this.gridView.GetFocusedRowCellValue(ResourceStrings.Get(809373354));
+				int idWiersza = (int)this.gridView.GetFocusedRowCellValue(ResourceStrings.Get(809373354));
 
-				if (_wlAp != 0)
+				if (idWiersza != 0)
 				{
-					eTabl _zd = this.GetCurrentTable();
-					if (_zd == eTabl.Zzzqa_Anz_SzablonyKont)
+					eTabl tabela = this.GetCurrentTable();
+					if (tabela == eTabl.Zzzqa_Anz_SzablonyKont)
 					{
 						if (MsgU.PytanieStandart(ResourceStrings.Get(809381741)) == DialogResult.Yes)
 						{
-							if (MsSqlU.ExeCom(ResourceStrings.Get(809373300) + eTabl.Zzzqa_Anz_SzablonyKont + ResourceStrings.Get(809373390) + AppSettings.CompanyInfo.SkId + ResourceStrings.Get(809373392) + _wlAp) == true)
+							if (MsSqlU.ExeCom(ResourceStrings.Get(809373300) + eTabl.Zzzqa_Anz_SzablonyKont + ResourceStrings.Get(809373390) + AppSettings.CompanyInfo.SkId + ResourceStrings.Get(809373392) + idWiersza) == true)
 								this.RefreshData(true, true);
 						}
 					}
@@ -58,11 +58,11 @@ public sealed partial class MainForm : FrmStandart
 		{
 			if (this.gridView.FocusedRowHandle >= 0)
 			{
-				int _wlAp = (int)this.gridView.GetFocusedRowCellValue(ResourceStrings.Get(809373354));
+				int idWiersza = (int)this.gridView.GetFocusedRowCellValue(ResourceStrings.Get(809373354));
 
-				eTabl _zd = this.GetCurrentTable();
+				eTabl tabela = this.GetCurrentTable();
 
-				if (_zd == eTabl.Zest_Rfz_RejestrFaktur)
+				if (tabela == eTabl.Zest_Rfz_RejestrFaktur)
 				{
 					// faktura
 					if (SferaBatch.Connect() != null)
@@ -85,19 +85,19 @@ public sealed partial class MainForm : FrmStandart
 		{
 			if (this.GetCurrentTable() == eTabl.Zzzqa_Anz_SzablonyKont)
 			{
-				DataRow[] _ck3 = (this.mainGrid.DataSource as DataTable).Select(ResourceStrings.Get(809381676));
+				DataRow[] zaznaczone = (this.mainGrid.DataSource as DataTable).Select(ResourceStrings.Get(809381676));
 				// pusta lista 
-				if (_ck3.Length > 0)
+				if (zaznaczone.Length > 0)
 				{
 					if (MsgU.PytanieStandart(ResourceStrings.Get(809381636)) == DialogResult.Yes)
 					{
 						if (SferaBatch.Connect() != null)
 						{
-							FrmPasekPostepu _ialx = new FrmPasekPostepu(ResourceStrings.Get(809381039));
-							_ialx.Worker.ListaObiektow.Add(_ck3);
+							FrmPasekPostepu pasek = new FrmPasekPostepu(ResourceStrings.Get(809381039));
+							pasek.Worker.ListaObiektow.Add(zaznaczone);
 
-							_ialx.Worker.DoWork += new DoWorkEventHandler(SferaBatch.ProcessTemplates);
-							_ialx.ShowDialog();
+							pasek.Worker.DoWork += new DoWorkEventHandler(SferaBatch.ProcessTemplates);
+							pasek.ShowDialog();
 						}
 						this.RefreshData(true, true);
 					}
@@ -122,23 +122,23 @@ public sealed partial class MainForm : FrmStandart
 			{
 				if (this.GetCurrentTable() == eTabl.Zzzqa_Anz_SzablonyKont)
 				{
-					int _pea = (int)this.gridView.GetFocusedRowCellValue(this.gridView.Columns[ResourceStrings.Get(809373354)]);
+					int idSzablonu = (int)this.gridView.GetFocusedRowCellValue(this.gridView.Columns[ResourceStrings.Get(809373354)]);
 
-					DataRow _xi = MsSqlU.ExeComToDataRow(ResourceStrings.Get(809372699) + eTabl.Zzzqa_Anz_SzablonyKont + ResourceStrings.Get(809373390) + AppSettings.CompanyInfo.SkId + ResourceStrings.Get(809373392) + _pea);
-					using (SqlConnection _c0 = MsSqlU.Polacz((string)_xi[AppSettings.CompanyInfo.SkRewSerwer.ToString()], (string)_xi[AppSettings.CompanyInfo.SkRewBaza.ToString()], (bool)_xi[AppSettings.CompanyInfo.SkRewAutent.ToString()], (string)_xi[AppSettings.CompanyInfo.SkRewLogin.ToString()], SzyfrHaslaU.OdKoduj((string)_xi[AppSettings.CompanyInfo.SkRewHaslo.ToString()])))
-					if (_c0.State == ConnectionState.Open)
+					DataRow szablon = MsSqlU.ExeComToDataRow(ResourceStrings.Get(809372699) + eTabl.Zzzqa_Anz_SzablonyKont + ResourceStrings.Get(809373390) + AppSettings.CompanyInfo.SkId + ResourceStrings.Get(809373392) + idSzablonu);
+					using (SqlConnection polaczenie = MsSqlU.Polacz((string)szablon[AppSettings.CompanyInfo.SkRewSerwer.ToString()], (string)szablon[AppSettings.CompanyInfo.SkRewBaza.ToString()], (bool)szablon[AppSettings.CompanyInfo.SkRewAutent.ToString()], (string)szablon[AppSettings.CompanyInfo.SkRewLogin.ToString()], SzyfrHaslaU.OdKoduj((string)szablon[AppSettings.CompanyInfo.SkRewHaslo.ToString()])))
+					if (polaczenie.State == ConnectionState.Open)
 					{
 						// rok obrotowy
-						int _wlAc = MsSqlU.ExeComToInt(ResourceStrings.Get(809373417) + GeneralUtils.FiscalYearColumns.Id + ResourceStrings.Get(809373435) + GeneralUtils.SqlOperator.FiscalYears
-							+ ResourceStrings.Get(809373390) + GeneralUtils.FiscalYearColumns.Symbol + ResourceStrings.Get(809373392) + ConvertHelper.ToSqlString(_xi[AppSettings.CompanyInfo.SkSymbolRokObrotowy.ToString()])
-							, _c0);
-						if (_wlAc > 0)
+						int idRoku = MsSqlU.ExeComToInt(ResourceStrings.Get(809373417) + GeneralUtils.FiscalYearColumns.Id + ResourceStrings.Get(809373435) + GeneralUtils.SqlOperator.FiscalYears
+							+ ResourceStrings.Get(809373390) + GeneralUtils.FiscalYearColumns.Symbol + ResourceStrings.Get(809373392) + ConvertHelper.ToSqlString(szablon[AppSettings.CompanyInfo.SkSymbolRokObrotowy.ToString()])
+							, polaczenie);
+						if (idRoku > 0)
 						{
-							using (FiscalYearForm _fy = new FiscalYearForm(_pea, _wlAc, _c0))
-								_fy.ShowDialog();
+							using (FiscalYearForm okno = new FiscalYearForm(idSzablonu, idRoku, polaczenie))
+								okno.ShowDialog();
 						}
 						else
-							MsgU.UwagaStandart(ResourceStrings.Get(809374744) + _xi[AppSettings.CompanyInfo.SkSymbolRokObrotowy.ToString()] + ResourceStrings.Get(809370691));
+							MsgU.UwagaStandart(ResourceStrings.Get(809374744) + szablon[AppSettings.CompanyInfo.SkSymbolRokObrotowy.ToString()] + ResourceStrings.Get(809370691));
 					}
 				}
 			}
@@ -155,34 +155,34 @@ public sealed partial class MainForm : FrmStandart
 		{
 			if (this.GetCurrentTable() == eTabl.Zzzqa_Anz_SzablonyKont)
 			{
-				DataRow[] _ck3 = (this.mainGrid.DataSource as DataTable).Select(ResourceStrings.Get(809381676));
+				DataRow[] zaznaczone = (this.mainGrid.DataSource as DataTable).Select(ResourceStrings.Get(809381676));
 				// pusta lista 
-				if (_ck3.Length > 0)
+				if (zaznaczone.Length > 0)
 				{
-					DataTable _c0 = MsSqlU.ExeComToDataTable(
+					DataTable grupy = MsSqlU.ExeComToDataTable(
 						ResourceStrings.Get(809373417) + GeneralUtils.GroupColumns.Id + ResourceStrings.Get(809380988) + GeneralUtils.GroupColumns.Name +
 						ResourceStrings.Get(809380939) + GeneralUtils.SqlOperator.Groups + ResourceStrings.Get(809380899) + GeneralUtils.GroupColumns.Name);
-					DataRow _jl = _c0.NewRow();
-					_jl[ResourceStrings.Get(809373354)] = 0;
-					_jl[ResourceStrings.Get(809373174)] = ConstU.BrakCombo;
-					_c0.Rows.InsertAt(_jl, 0);
-					_jl = _c0.NewRow();
-					_jl[ResourceStrings.Get(809373354)] = -1;
-					_jl[ResourceStrings.Get(809373174)] = ConstU.NieWybrCombo;
-					_c0.Rows.InsertAt(_jl, 0);
-					if (_c0.Rows.Count > 0)
+					DataRow wiersz = grupy.NewRow();
+					wiersz[ResourceStrings.Get(809373354)] = 0;
+					wiersz[ResourceStrings.Get(809373174)] = ConstU.BrakCombo;
+					grupy.Rows.InsertAt(wiersz, 0);
+					wiersz = grupy.NewRow();
+					wiersz[ResourceStrings.Get(809373354)] = -1;
+					wiersz[ResourceStrings.Get(809373174)] = ConstU.NieWybrCombo;
+					grupy.Rows.InsertAt(wiersz, 0);
+					if (grupy.Rows.Count > 0)
 					{
 						// okno z wyborem 
-						FrmLookInput _fo = new FrmLookInput(ResourceStrings.Get(809380914), string.Empty, ResourceStrings.Get(809381353), _c0, ResourceStrings.Get(809373174), string.Empty, ResourceStrings.Get(809373354), null, true);
-						if (_fo.ShowDialog() == DialogResult.OK)
+						FrmLookInput wybor = new FrmLookInput(ResourceStrings.Get(809380914), string.Empty, ResourceStrings.Get(809381353), grupy, ResourceStrings.Get(809373174), string.Empty, ResourceStrings.Get(809373354), null, true);
+						if (wybor.ShowDialog() == DialogResult.OK)
 						{
-							FrmPasekPostepu _ialx = new FrmPasekPostepu(ResourceStrings.Get(809381292));
-							_ialx.Worker.ListaObiektow.Add(_ck3);
-							_ialx.Worker.ListaObiektow.Add(SferaBatch.ChangeKind.GrupaDodaj);
-							_ialx.Worker.ListaObiektow.Add(_fo.EditValue);
-							_ialx.Worker.ListaObiektow.Add(false);
-							_ialx.Worker.DoWork += new DoWorkEventHandler(SferaBatch.ChangeProperty);
-							_ialx.ShowDialog();
+							FrmPasekPostepu pasek = new FrmPasekPostepu(ResourceStrings.Get(809381292));
+							pasek.Worker.ListaObiektow.Add(zaznaczone);
+							pasek.Worker.ListaObiektow.Add(SferaBatch.ChangeKind.GrupaDodaj);
+							pasek.Worker.ListaObiektow.Add(wybor.EditValue);
+							pasek.Worker.ListaObiektow.Add(false);
+							pasek.Worker.DoWork += new DoWorkEventHandler(SferaBatch.ChangeProperty);
+							pasek.ShowDialog();
 							this.RefreshData(true, true);
 						}
 					}
@@ -211,43 +211,43 @@ public sealed partial class MainForm : FrmStandart
 		this.ChangeCharacteristic(SferaBatch.ChangeKind.CechaUsun);
 	}
 
-	private void ChangeCharacteristic(SferaBatch.ChangeKind _w)
+	private void ChangeCharacteristic(SferaBatch.ChangeKind zmiana)
 	{
 		try
 		{
 			if (this.GetCurrentTable() == eTabl.Zzzqa_Anz_SzablonyKont)
 			{
-				DataRow[] _ck3 = (this.mainGrid.DataSource as DataTable).Select(ResourceStrings.Get(809381676));
+				DataRow[] zaznaczone = (this.mainGrid.DataSource as DataTable).Select(ResourceStrings.Get(809381676));
 				// pusta lista 
-				if (_ck3.Length > 0)
+				if (zaznaczone.Length > 0)
 				{
 					// wybierz cechę 
-					DataTable _la = MsSqlU.ExeComToDataTable(
+					DataTable cechy = MsSqlU.ExeComToDataTable(
 						ResourceStrings.Get(809373417) + GeneralUtils.SqlView.Id + ResourceStrings.Get(809380988) + GeneralUtils.SqlView.Name +
 						ResourceStrings.Get(809380939) + GeneralUtils.SqlOperator.Characteristics + ResourceStrings.Get(809380899) + GeneralUtils.SqlView.Name
 						);
-					DataRow _jl = _la.NewRow();
-					_jl[ResourceStrings.Get(809373354)] = 0;
-					_jl[ResourceStrings.Get(809373174)] = ConstU.NieWybrCombo;
-					_la.Rows.InsertAt(_jl, 0);
-					if (_la.Rows.Count > 0)
+					DataRow wiersz = cechy.NewRow();
+					wiersz[ResourceStrings.Get(809373354)] = 0;
+					wiersz[ResourceStrings.Get(809373174)] = ConstU.NieWybrCombo;
+					cechy.Rows.InsertAt(wiersz, 0);
+					if (cechy.Rows.Count > 0)
 					{
 						// okno z wyborem 
-						FrmLookInput _fo = new FrmLookInput(ResourceStrings.Get(809381235), string.Empty,
-							ResourceStrings.Get(809381185) + (_w == SferaBatch.ChangeKind.CechaDodaj ? ResourceStrings.Get(809378529) : ResourceStrings.Get(809381122)), _la, ResourceStrings.Get(809373174),
+						FrmLookInput wybor = new FrmLookInput(ResourceStrings.Get(809381235), string.Empty,
+							ResourceStrings.Get(809381185) + (zmiana == SferaBatch.ChangeKind.CechaDodaj ? ResourceStrings.Get(809378529) : ResourceStrings.Get(809381122)), cechy, ResourceStrings.Get(809373174),
 							ResourceStrings.Get(809373354)
 							);
-						if (_fo.ShowDialog() == DialogResult.OK)
+						if (wybor.ShowDialog() == DialogResult.OK)
 						{
 							// < dodawanie / usuwanie > 
-							FrmPasekPostepu _fp = new FrmPasekPostepu((_w == SferaBatch.ChangeKind.CechaDodaj ? ResourceStrings.Get(809378556) : ResourceStrings.Get(809371953)) + ResourceStrings.Get(809378504));
-							_fp.Worker.ListaObiektow.Add(_ck3);
-							_fp.Worker.ListaObiektow.Add(_w);
-							_fp.Worker.ListaObiektow.Add(_fo.EditValue);
-							_fp.Worker.ListaObiektow.Add(false);
-							_fp.Worker.DoWork += new DoWorkEventHandler(SferaBatch.ChangeProperty);
+							FrmPasekPostepu pasek = new FrmPasekPostepu((zmiana == SferaBatch.ChangeKind.CechaDodaj ? ResourceStrings.Get(809378556) : ResourceStrings.Get(809371953)) + ResourceStrings.Get(809378504));
+							pasek.Worker.ListaObiektow.Add(zaznaczone);
+							pasek.Worker.ListaObiektow.Add(zmiana);
+							pasek.Worker.ListaObiektow.Add(wybor.EditValue);
+							pasek.Worker.ListaObiektow.Add(false);
+							pasek.Worker.DoWork += new DoWorkEventHandler(SferaBatch.ChangeProperty);
 
-							_fp.ShowDialog();
+							pasek.ShowDialog();
 							this.RefreshData(true, true);
 						}
 					}
@@ -264,13 +264,13 @@ public sealed partial class MainForm : FrmStandart
 		}
 	}
 
-	private string ValidateRowSelection(GridPodstawowy q1)
+	private string ValidateRowSelection(GridPodstawowy grid)
 	{
-		if (q1.DataSource is DataTable)
+		if (grid.DataSource is DataTable)
 		{
-			DataTable _aq = q1.DataSource as DataTable;
-			DataRow[] _ck3 = _aq.Select(ResourceStrings.Get(809378489) + 2);
-			if (_ck3.Count() < 1)
+			DataTable dane = grid.DataSource as DataTable;
+			DataRow[] zaznaczone = dane.Select(ResourceStrings.Get(809378489) + 2);
+			if (zaznaczone.Count() < 1)
 			{
 				return ResourceStrings.Get(809378422);
 			}
@@ -298,23 +298,23 @@ public sealed partial class MainForm : FrmStandart
 		this.SetInternetShopStatus(true);
 	}
 
-	private void SetInternetShopStatus(bool _pc)
+	private void SetInternetShopStatus(bool wlacz)
 	{
 		try
 		{
 			if (this.GetCurrentTable() == eTabl.Zzzqa_Anz_SzablonyKont)
 			{
-				DataRow[] _ck3 = (this.mainGrid.DataSource as DataTable).Select(ResourceStrings.Get(809381676));
+				DataRow[] zaznaczone = (this.mainGrid.DataSource as DataTable).Select(ResourceStrings.Get(809381676));
 				// pusta lista 
-				if (_ck3.Length > 0)
+				if (zaznaczone.Length > 0)
 				{
-					FrmPasekPostepu _fp = new FrmPasekPostepu((_pc == true ? ResourceStrings.Get(809378326) : ResourceStrings.Get(809378361)) + ResourceStrings.Get(809378787));
-					_fp.Worker.ListaObiektow.Add(_ck3);
-					_fp.Worker.ListaObiektow.Add(SferaBatch.ChangeKind.SklepInternet);
-					_fp.Worker.ListaObiektow.Add(0);
-					_fp.Worker.ListaObiektow.Add(_pc);
-					_fp.Worker.DoWork += new DoWorkEventHandler(SferaBatch.ChangeProperty);
-					_fp.ShowDialog();
+					FrmPasekPostepu pasek = new FrmPasekPostepu((wlacz ? ResourceStrings.Get(809378326) : ResourceStrings.Get(809378361)) + ResourceStrings.Get(809378787));
+					pasek.Worker.ListaObiektow.Add(zaznaczone);
+					pasek.Worker.ListaObiektow.Add(SferaBatch.ChangeKind.SklepInternet);
+					pasek.Worker.ListaObiektow.Add(0);
+					pasek.Worker.ListaObiektow.Add(wlacz);
+					pasek.Worker.DoWork += new DoWorkEventHandler(SferaBatch.ChangeProperty);
+					pasek.ShowDialog();
 					// odswież dane
 					this.RefreshData(true, true);
 				}
@@ -341,19 +341,19 @@ public sealed partial class MainForm : FrmStandart
 				case eTabl.Zzzqa_Ama_WydanieZewn:
 					break;
 				case eTabl.Zest_Rfz_RejestrFaktur:
-					FrmSposobDruku _f = new FrmSposobDruku(ResourceStrings.Get(809378756), string.Empty, ResourceStrings.Get(809378715), true, true, 1, true, eTabl.Zzzqa_Rfz_Ustawienia.ToString());
-					if (_f.ShowDialog() == DialogResult.OK)
+					FrmSposobDruku druk = new FrmSposobDruku(ResourceStrings.Get(809378756), string.Empty, ResourceStrings.Get(809378715), true, true, 1, true, eTabl.Zzzqa_Rfz_Ustawienia.ToString());
+					if (druk.ShowDialog() == DialogResult.OK)
 					{
-						int _li = 1;
-						while (_li <= _f.IloscKopii)
+						int kopia = 1;
+						while (kopia <= druk.IloscKopii)
 						{
-							MonthlySummaryReport _r = new MonthlySummaryReport(this.mainGrid, this.DateFrom.DateTime, this.DateTo.DateTime, _li);
-							Report0.Drukowanie(_r, _f.SposobDruku, _f.Katalog, _r.DisplayName, false, this);
-							_li++;
+							MonthlySummaryReport raport = new MonthlySummaryReport(this.mainGrid, this.DateFrom.DateTime, this.DateTo.DateTime, kopia);
+							Report0.Drukowanie(raport, druk.SposobDruku, druk.Katalog, raport.DisplayName, false, this);
+							kopia++;
 						}
-						if ((int)_f.SposobDruku >= 3 && _f.NiePytaj)
+						if (druk.SposobDruku >= SposobDruku.PlikPdf && druk.NiePytaj)
 						{
-							Process.Start(_f.Katalog);
+							Process.Start(druk.Katalog);
 						}
 					}
 					break;
@@ -365,113 +365,113 @@ public sealed partial class MainForm : FrmStandart
 		}
 	}
 
-	private void PrintDocuments(DataRow[] _ck3, PrintKind _tf, string _bf)
+	private void PrintDocuments(DataRow[] zaznaczone, PrintKind rodzaj, string parametr)
 	{
-		DataRow _jk = MsSqlU.ExeComToDataRow(
+		DataRow ustawienia = MsSqlU.ExeComToDataRow(
 			ResourceStrings.Get(809372699) + eTabl.Zzzqa_Rfz_Ustawienia
 			+ ResourceStrings.Get(809373390) + AppSettings.UserInfo.UsId + ResourceStrings.Get(809371206));
-		string _ti = ResourceStrings.Get(809378756);
-		if (_tf == PrintKind.Zlecenie) _ti = ResourceStrings.Get(809378626); else if (_tf == PrintKind.ZlecenieNaklejka) _ti = ResourceStrings.Get(809378608);
-		FrmSposobDruku _f = new FrmSposobDruku(_ti, string.Empty, ResourceStrings.Get(809378715), true, true, 2);
-		if (_f.ShowDialog() == DialogResult.OK)
+		string tytul = ResourceStrings.Get(809378756);
+		if (rodzaj == PrintKind.Zlecenie) tytul = ResourceStrings.Get(809378626); else if (rodzaj == PrintKind.ZlecenieNaklejka) tytul = ResourceStrings.Get(809378608);
+		FrmSposobDruku druk = new FrmSposobDruku(tytul, string.Empty, ResourceStrings.Get(809378715), true, true, 2);
+		if (druk.ShowDialog() == DialogResult.OK)
 		{
 			// katalog 
-			bool _i = true;
-			string _pi = string.Empty;
-			if ((int)_f.SposobDruku >= 3)
+			bool drukuj = true;
+			string katalog = string.Empty;
+			if (druk.SposobDruku >= SposobDruku.PlikPdf)
 			{
 				// brak wskazania katalogu --> wskaż
-				FolderBrowserDialog _ld = new FolderBrowserDialog();
-				_ld.SelectedPath = _jk[AppSettings.UserInfo.UsKatalog.ToString()].ToString();
-				_ld.Description = ResourceStrings.Get(809378035);
-				if (_ld.ShowDialog() == DialogResult.OK)
+				FolderBrowserDialog dialog = new FolderBrowserDialog();
+				dialog.SelectedPath = ustawienia[AppSettings.UserInfo.UsKatalog.ToString()].ToString();
+				dialog.Description = ResourceStrings.Get(809378035);
+				if (dialog.ShowDialog() == DialogResult.OK)
 				{
-					_pi = _ld.SelectedPath;
+					katalog = dialog.SelectedPath;
 					// zapisuje do bazy...
 					MsSqlU.ExeCom(ResourceStrings.Get(809373146) + eTabl.Zzzqa_Rfz_Ustawienia + ResourceStrings.Get(809373100)
-						+ AppSettings.UserInfo.UsKatalog + ResourceStrings.Get(809373392) + ConvertHelper.ToSqlString(_ld.SelectedPath)
+						+ AppSettings.UserInfo.UsKatalog + ResourceStrings.Get(809373392) + ConvertHelper.ToSqlString(dialog.SelectedPath)
 						+ ResourceStrings.Get(809373390) + AppSettings.UserInfo.UsId + ResourceStrings.Get(809371206));
 				}
 				else
-					_i = false;
+					drukuj = false;
 			}
-			if (_i)
+			if (drukuj)
 			{
-				string _bk = ResourceStrings.Get(809377942);
-				if (_tf == PrintKind.Zlecenie) _bk = ResourceStrings.Get(809377877); else if (_tf == PrintKind.ZlecenieNaklejka) _bk = ResourceStrings.Get(809377808);
-				FrmPasekPostepu _fp = new FrmPasekPostepu(_bk);
-				_fp.Worker.ListaObiektow.Add(_ck3);
-				_fp.Worker.ListaObiektow.Add(_pi);
-				_fp.Worker.ListaObiektow.Add(_f.SposobDruku);
-				_fp.Worker.ListaObiektow.Add(_tf);
-				_fp.Worker.ListaObiektow.Add(_bf);
-				_fp.Worker.ListaObiektow.Add(_f.NiePytaj);
-				_fp.Worker.ListaObiektow.Add(_f.IloscKopii);
-				_fp.Worker.DoWork += new DoWorkEventHandler(this.RunPrintJob);
-				_fp.ShowDialog();
+				string opis = ResourceStrings.Get(809377942);
+				if (rodzaj == PrintKind.Zlecenie) opis = ResourceStrings.Get(809377877); else if (rodzaj == PrintKind.ZlecenieNaklejka) opis = ResourceStrings.Get(809377808);
+				FrmPasekPostepu pasek = new FrmPasekPostepu(opis);
+				pasek.Worker.ListaObiektow.Add(zaznaczone);
+				pasek.Worker.ListaObiektow.Add(katalog);
+				pasek.Worker.ListaObiektow.Add(druk.SposobDruku);
+				pasek.Worker.ListaObiektow.Add(rodzaj);
+				pasek.Worker.ListaObiektow.Add(parametr);
+				pasek.Worker.ListaObiektow.Add(druk.NiePytaj);
+				pasek.Worker.ListaObiektow.Add(druk.IloscKopii);
+				pasek.Worker.DoWork += new DoWorkEventHandler(this.RunPrintJob);
+				pasek.ShowDialog();
 			}
 		}
 	}
 
 	private void RunPrintJob(object sender, DoWorkEventArgs e)
 	{
-		WorkerPasek _w = sender as WorkerPasek;
-		DataRow[] _ca = _w.ListaObiektow[0] as DataRow[];
-		string _co = (string)_w.ListaObiektow[1];
-		SposobDruku _ew = (SposobDruku)_w.ListaObiektow[2];
-		PrintKind _iw = (PrintKind)_w.ListaObiektow[3];
-		string _ae = (string)_w.ListaObiektow[4];
-		bool _ad = (bool)_w.ListaObiektow[5];
-		int _ag = (int)_w.ListaObiektow[6];
-		int _id = 0;
-		foreach (DataRow _ij in _ca)
+		WorkerPasek worker = sender as WorkerPasek;
+		DataRow[] wiersze = worker.ListaObiektow[0] as DataRow[];
+		string katalog = (string)worker.ListaObiektow[1];
+		SposobDruku sposob = (SposobDruku)worker.ListaObiektow[2];
+		PrintKind rodzaj = (PrintKind)worker.ListaObiektow[3];
+		string parametr = (string)worker.ListaObiektow[4];
+		bool otworzKatalog = (bool)worker.ListaObiektow[5];
+		int iloscKopii = (int)worker.ListaObiektow[6];
+		int krok = 0;
+		foreach (DataRow wiersz in wiersze)
 		{
 			try
 			{
-				string _iu = ResourceStrings.Get(809378229);
-				if (_iw == PrintKind.Zlecenie)
-					_iu = ResourceStrings.Get(809378200);
-				else if (_iw == PrintKind.ZlecenieNaklejka)
-					_iu = ResourceStrings.Get(809378172);
-				string _na = _iu + ((_id = _id + 1) / 2 + 1) + ResourceStrings.Get(809378082) + _ca.Length + ResourceStrings.Get(809378088) + _ij[AppSettings.GetColumnName(AppSettings.ProductionOrderColumns.ZpNumerPelny)];
-				_w.ReportProgress(_id * 50 / _ca.Length, _na);
-				XtraReport _ln = null;
-				switch (_iw)
+				string opis = ResourceStrings.Get(809378229);
+				if (rodzaj == PrintKind.Zlecenie)
+					opis = ResourceStrings.Get(809378200);
+				else if (rodzaj == PrintKind.ZlecenieNaklejka)
+					opis = ResourceStrings.Get(809378172);
+				string postep = opis + ((krok = krok + 1) / 2 + 1) + ResourceStrings.Get(809378082) + wiersze.Length + ResourceStrings.Get(809378088) + wiersz[AppSettings.GetColumnName(AppSettings.ProductionOrderColumns.ZpNumerPelny)];
+				worker.ReportProgress(krok * 50 / wiersze.Length, postep);
+				XtraReport raport = null;
+				switch (rodzaj)
 				{
 					case PrintKind.WydanieZewn:
-						int _le = 1;
-						while (_le <= _ag)
+						int kopia = 1;
+						while (kopia <= iloscKopii)
 						{
-							_ln = new ExternalIssueReport((int)_ij[ResourceStrings.Get(809373354)], _le);
-							Report0.Drukowanie(_ln, _ew, _co, _ln.DisplayName, false, this);
-							_le++;
+							raport = new ExternalIssueReport((int)wiersz[ResourceStrings.Get(809373354)], kopia);
+							Report0.Drukowanie(raport, sposob, katalog, raport.DisplayName, false, this);
+							kopia++;
 						}
 						break;
 					case PrintKind.Zlecenie:
 						break;
 					case PrintKind.ZlecenieNaklejka:
-						DataTable _nk = MsSqlU.ExeComToDataTable(ResourceStrings.Get(809373417) + AppSettings.PlanItemColumns.ZpiId
+						DataTable pozycje = MsSqlU.ExeComToDataTable(ResourceStrings.Get(809373417) + AppSettings.PlanItemColumns.ZpiId
 							+ ResourceStrings.Get(809380988) + AppSettings.PlanItemColumns.ZpiIlosc
 							+ ResourceStrings.Get(809373435) + eTabl.Zzzqa_Ama_ZlecProdItem
 							+ ResourceStrings.Get(809373390) + AppSettings.PlanItemColumns.ZpiIdZlecProd + ResourceStrings.Get(809373392)
-							+ _ij[ResourceStrings.Get(809373354)]);
-						foreach (DataRow _nr in _nk.Rows)
+							+ wiersz[ResourceStrings.Get(809373354)]);
+						foreach (DataRow pozycja in pozycje.Rows)
 						{
-							_ln = new ProductionLabelReport((int)_nr[ResourceStrings.Get(809373354)], ReportDefinitions.LabelType.Item);
-							Report0.Drukowanie(_ln, _ew, _co, _ln.DisplayName, false, this);
+							raport = new ProductionLabelReport((int)pozycja[ResourceStrings.Get(809373354)], ReportDefinitions.LabelType.Item);
+							Report0.Drukowanie(raport, sposob, katalog, raport.DisplayName, false, this);
 						}
 						break;
 				}
-				_w.ReportProgress((_id = _id + 1) * 50 / _ca.Length, _na + ResourceStrings.Get(809378111));
+				worker.ReportProgress((krok = krok + 1) * 50 / wiersze.Length, postep + ResourceStrings.Get(809378111));
 			}
 			catch (Exception ex)
 			{
 				MsgU.ErrorSfera(ex);
 			}
 		}
-		if ((int)_ew >= 3 && _ad == true)
+		if (sposob >= SposobDruku.PlikPdf && otworzKatalog)
 		{
-			Process.Start(_co);
+			Process.Start(katalog);
 		}
 
 	}
@@ -481,8 +481,8 @@ public sealed partial class MainForm : FrmStandart
 	private void ShowLoginOnStart(object sender, EventArgs e)
 	{
 		((Timer)sender).Stop();
-		LoginForm _f = new LoginForm(((Timer)sender).Tag.ToString());
-		if (_f.ShowDialog() != DialogResult.OK)
+		LoginForm logowanie = new LoginForm(((Timer)sender).Tag.ToString());
+		if (logowanie.ShowDialog() != DialogResult.OK)
 		{
 			Environment.Exit(0);
 		}
@@ -497,7 +497,7 @@ public sealed partial class MainForm : FrmStandart
 		(sender as Control).Select();
 	}
 
-	#region tt
+	#region Nawigacja i skróty
 
 	/// <summary>
 	/// Menu
@@ -537,12 +537,12 @@ public sealed partial class MainForm : FrmStandart
 	{
 		try
 		{
-			SaveFileDialog _s = new SaveFileDialog();
-			_s.Filter = ResourceStrings.Get(809378058);
-			_s.FileName = Application.ProductName;
-			if (_s.ShowDialog() == DialogResult.OK)
+			SaveFileDialog dialog = new SaveFileDialog();
+			dialog.Filter = ResourceStrings.Get(809378058);
+			dialog.FileName = Application.ProductName;
+			if (dialog.ShowDialog() == DialogResult.OK)
 			{
-				ShortcutManager.CreateShortcut(_s.FileName, Application.ExecutablePath, SaverConfigU.ConfigToArgsString());
+				ShortcutManager.CreateShortcut(dialog.FileName, Application.ExecutablePath, SaverConfigU.ConfigToArgsString());
 			}
 		}
 		catch (Exception ex)
@@ -553,18 +553,18 @@ public sealed partial class MainForm : FrmStandart
 
 	private void CreateShortcutWithKeys(object sender, ItemClickEventArgs e)
 	{
-		SaveFileDialog _s = new SaveFileDialog();
-		_s.Filter = ResourceStrings.Get(809378058);
-		_s.FileName = Application.ProductName;
-		if (_s.ShowDialog() == DialogResult.OK)
+		SaveFileDialog dialog = new SaveFileDialog();
+		dialog.Filter = ResourceStrings.Get(809378058);
+		dialog.FileName = Application.ProductName;
+		if (dialog.ShowDialog() == DialogResult.OK)
 		{
-			ShortcutManager.CreateShortcut(_s.FileName, Application.ExecutablePath, ResourceStrings.Get(809379552) + eArgKeys.Config + ResourceStrings.Get(809379560) + SaverConfigU.FileName + ResourceStrings.Get(809379552));
+			ShortcutManager.CreateShortcut(dialog.FileName, Application.ExecutablePath, ResourceStrings.Get(809379552) + eArgKeys.Config + ResourceStrings.Get(809379560) + SaverConfigU.FileName + ResourceStrings.Get(809379552));
 		}
 	}
 
-	#endregion tt
+	#endregion Nawigacja i skróty
 
-	#region ht
+	#region Zasobnik
 
 	private void ActivateOnLeftClick(object sender, MouseEventArgs e)
 	{
@@ -598,35 +598,35 @@ public sealed partial class MainForm : FrmStandart
 			}
 		}
 	}
-	#endregion ht
+	#endregion Zasobnik
 
 	private void ShowCellToolTip(object sender, ToolTipControllerGetActiveObjectInfoEventArgs e)
 	{
-		ToolTipControlInfo _ii = null;
+		ToolTipControlInfo info = null;
 		if (e.SelectedControl != this.mainGrid) return;
 		try
 		{
 			GridView view = this.mainGrid.GetViewAt(e.ControlMousePosition) as GridView;
 			if (view == null) return;
-			GridHitInfo _nl = view.CalcHitInfo(e.ControlMousePosition);
-			if (_nl.InRowCell)
+			GridHitInfo hitInfo = view.CalcHitInfo(e.ControlMousePosition);
+			if (hitInfo.InRowCell)
 			{
-				if (_nl.Column.FieldName == ResourceStrings.Get(809379568))
+				if (hitInfo.Column.FieldName == ResourceStrings.Get(809379568))
 				{
-					_ii = new ToolTipControlInfo(new CellToolTipInfo(_nl.RowHandle, _nl.Column, ResourceStrings.Get(809379524)), this.gridView.GetRowCellDisplayText(_nl.RowHandle, ResourceStrings.Get(809379529)));
+					info = new ToolTipControlInfo(new CellToolTipInfo(hitInfo.RowHandle, hitInfo.Column, ResourceStrings.Get(809379524)), this.gridView.GetRowCellDisplayText(hitInfo.RowHandle, ResourceStrings.Get(809379529)));
 				}
 				else
 				{
-					_ii = e.Info;
+					info = e.Info;
 				}
 				return;
 			}
 
-			_ii = e.Info;
+			info = e.Info;
 		}
 		finally
 		{
-			e.Info = _ii;
+			e.Info = info;
 		}
 	}
 }

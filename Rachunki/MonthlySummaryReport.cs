@@ -24,19 +24,19 @@ public sealed partial class MonthlySummaryReport : Report0
 	private XRLabel lblInfo;
 	private System.ComponentModel.IContainer components = null;
 
-	public MonthlySummaryReport(GridPodstawowy b, DateTime d, DateTime i, int s)
+	public MonthlySummaryReport(GridPodstawowy grid, DateTime dataOd, DateTime dataDo, int kopia)
 	{
 
 		InitializeComponent();
 
-		DisplayName = "Raport " + s;
+		DisplayName = "Raport " + kopia;
 
 		// posortowanie DataTable według grupy
-		DataTable dane = (b.DataSource as DataTable);
+		DataTable dane = grid.DataSource as DataTable;
 		var dane_wiersze = dane.Select().OrderBy(r => r["EwidencjaTowaroID"]);
 		dane = dane_wiersze.Any() ? dane_wiersze.CopyToDataTable() : dane.Clone();
 
-		lblInfo.Text = "adekwatnie dla zestawienia zawierającego dokumenty od " + d.ToString(_data) + " do " + i.ToString(_data);
+		lblInfo.Text = "adekwatnie dla zestawienia zawierającego dokumenty od " + dataOd.ToString(_data) + " do " + dataDo.ToString(_data);
 
 		DevExpress.XtraReports.UI.XRTable t = UtworzTabele(lblInfo.TopF + lblInfo.HeightF + 25);
 
@@ -46,7 +46,7 @@ public sealed partial class MonthlySummaryReport : Report0
 		t.Rows.Add(hRow);
 
 		// najpierw dodanie nagłówków
-		foreach (DataColumn kolumna in (b.DataSource as DataTable).Columns)
+		foreach (DataColumn kolumna in (grid.DataSource as DataTable).Columns)
 		{
 			// opuszczenie pola, które nie ma nam potem nic do wyświetlenia
 			if (kolumna.Caption != "DokumentMagazynID" && kolumna.Caption != "EwidencjaTowaroID")
