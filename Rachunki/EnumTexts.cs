@@ -44,15 +44,3 @@ public class EnumTexts
 
     public static string GetTableName(eTabl tabela) { return GetText(tabela); }
 }
-
-/// <summary>Słowniki programu (nazwa używana w tabelach)</summary>
-public class Dictionaries : EnumTexts
-{
-    public static string GetDisplayName(Enum wartosc) { return GetText(wartosc); }
-}
-
-/// <summary>Słowniki programu (nazwa używana przy transporcie)</summary>
-public class EnumHelper : EnumTexts
-{
-    public static string GetTransportTypeName(RodzajTransportu rodzaj) { return GetText(rodzaj); }
-}

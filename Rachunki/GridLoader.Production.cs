@@ -12,7 +12,7 @@ using Pelmeto.Utils;
 internal sealed partial class GridLoader
 {
     public static bool FillProductionGrid(GridPodstawowy grid, bool saveLayout, bool restoreLayout, eTabl table,
-        Dictionaries.OrderStatusFilter statusFilter, Dictionaries.DeadlineFilter deadlineFilter, int flagId,
+        EnumTexts.OrderStatusFilter statusFilter, EnumTexts.DeadlineFilter deadlineFilter, int flagId,
         DateTime dateFrom, DateTime dateTo)
     {
         if (saveLayout)
@@ -25,10 +25,10 @@ internal sealed partial class GridLoader
             string statusCondition;
             switch (statusFilter)
             {
-                case Dictionaries.OrderStatusFilter.All:
+                case EnumTexts.OrderStatusFilter.All:
                     statusCondition = string.Empty;
                     break;
-                case Dictionaries.OrderStatusFilter.Realized:
+                case EnumTexts.OrderStatusFilter.Realized:
                     statusCondition = string.Concat(
                         ResourceStrings.Get(809394722), GeneralUtils.SqlParameter.dok_Status,
                         ResourceStrings.Get(809373392), 8,
@@ -45,11 +45,11 @@ internal sealed partial class GridLoader
             }
 
             string deadlineCondition = string.Empty;
-            if (deadlineFilter != Dictionaries.DeadlineFilter.All)
+            if (deadlineFilter != EnumTexts.DeadlineFilter.All)
             {
                 deadlineCondition = string.Concat(
                     ResourceStrings.Get(809394722), GeneralUtils.SqlParameter.dok_TerminRealizacji,
-                    deadlineFilter == Dictionaries.DeadlineFilter.NotOverdue ? ResourceStrings.Get(809394775) : ResourceStrings.Get(809394780),
+                    deadlineFilter == EnumTexts.DeadlineFilter.NotOverdue ? ResourceStrings.Get(809394775) : ResourceStrings.Get(809394780),
                     ConvertHelper.ToSqlDate(DateTime.Today),
                     ResourceStrings.Get(809373292));
             }
@@ -312,19 +312,19 @@ internal sealed partial class GridLoader
             ordersView.Columns[GeneralUtils.Get(GeneralUtils.SqlParameter.dok_OdbiorcaId)].ColumnEdit = customerEdit;
 
             RepositoryItemImageComboBox cutTypeEdit = new RepositoryItemImageComboBox();
-            foreach (Dictionaries.TypCiecia cutType in Enum.GetValues(typeof(Dictionaries.TypCiecia)))
+            foreach (EnumTexts.TypCiecia cutType in Enum.GetValues(typeof(EnumTexts.TypCiecia)))
             {
-                if (cutType != Dictionaries.TypCiecia.Wszystkie)
+                if (cutType != EnumTexts.TypCiecia.Wszystkie)
                 {
-                    cutTypeEdit.Items.Add(new ImageComboBoxItem(Dictionaries.GetDisplayName(cutType), (int)cutType, -1));
+                    cutTypeEdit.Items.Add(new ImageComboBoxItem(EnumTexts.GetText(cutType), (int)cutType, -1));
                 }
             }
             productionOrdersView.Columns[AppSettings.GetColumnName(AppSettings.ProductionOrderColumns.ZpTypCiecia)].ColumnEdit = cutTypeEdit;
 
             RepositoryItemImageComboBox serviceKindEdit = new RepositoryItemImageComboBox();
-            foreach (Dictionaries.ServiceKind serviceKind in Enum.GetValues(typeof(Dictionaries.ServiceKind)))
+            foreach (EnumTexts.ServiceKind serviceKind in Enum.GetValues(typeof(EnumTexts.ServiceKind)))
             {
-                serviceKindEdit.Items.Add(new ImageComboBoxItem(Dictionaries.GetDisplayName(serviceKind), (int)serviceKind, -1));
+                serviceKindEdit.Items.Add(new ImageComboBoxItem(EnumTexts.GetText(serviceKind), (int)serviceKind, -1));
             }
             productionOrdersView.Columns[AppSettings.GetColumnName(AppSettings.ProductionOrderColumns.ZpRodzaj)].ColumnEdit = serviceKindEdit;
 

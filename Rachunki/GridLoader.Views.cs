@@ -226,8 +226,8 @@ internal sealed partial class GridLoader
 
 				RepositoryItemImageComboBox transportTypeEdit = new RepositoryItemImageComboBox();
 
-				foreach (EnumHelper.RodzajTransportu transportType in Enum.GetValues(typeof(EnumHelper.RodzajTransportu)))
-					transportTypeEdit.Items.Add(new ImageComboBoxItem(EnumHelper.GetTransportTypeName(transportType), (int)transportType, -1));
+				foreach (EnumTexts.RodzajTransportu transportType in Enum.GetValues(typeof(EnumTexts.RodzajTransportu)))
+					transportTypeEdit.Items.Add(new ImageComboBoxItem(EnumTexts.GetText(transportType), (int)transportType, -1));
 
 				view.Columns[ResourceStrings.Get(809400700)].ColumnEdit = transportTypeEdit;
 

@@ -71,8 +71,8 @@ public sealed partial class MainForm : FrmStandart
 					GridLoader.LoadHyperlinkGrid(this.mainGrid, przygotujWidok, przywrocUklad, this.currentTable);
 					break;
 				case eTabl.Zzzqa_Ama_WydanieZewn:
-					GridLoader.FillProductionGrid(this.mainGrid, przygotujWidok, przywrocUklad, this.currentTable, Dictionaries.OrderStatusFilter.All,
-						this.TextBox2.Text.Length > 0 ? Dictionaries.DeadlineFilter.Overdue : Dictionaries.DeadlineFilter.All, 0, this.DateFrom.DateTime, this.DateTo.DateTime);
+					GridLoader.FillProductionGrid(this.mainGrid, przygotujWidok, przywrocUklad, this.currentTable, EnumTexts.OrderStatusFilter.All,
+						this.TextBox2.Text.Length > 0 ? EnumTexts.DeadlineFilter.Overdue : EnumTexts.DeadlineFilter.All, 0, this.DateFrom.DateTime, this.DateTo.DateTime);
 					break;
 				case eTabl.Zzzqa_Ama_UstUslug:
 					GridLoader.ConfigureTransportGrid(this.mainGrid, new List<object> { this.LookUpPrimary.EditValue });
