@@ -18,10 +18,10 @@ public static class SferaBatch
 		try
 		{
 			// otwarte połączenie nie pokazuje hasła
-			SqlConnectionStringBuilder _csb = new SqlConnectionStringBuilder(MsSqlU.Polaczenie.ConnectionString);
-			if (!_csb.IntegratedSecurity)
-				_csb.Password = SaverConfigU.Haslo;
-			return SferaU.Polacz(_csb.ConnectionString);
+			SqlConnectionStringBuilder polaczenie = new SqlConnectionStringBuilder(MsSqlU.Polaczenie.ConnectionString);
+			if (!polaczenie.IntegratedSecurity)
+				polaczenie.Password = SaverConfigU.Haslo;
+			return SferaU.Polacz(polaczenie.ConnectionString);
 		}
 		catch (Exception ex)
 		{
@@ -32,57 +32,57 @@ public static class SferaBatch
 
 	public static void ProcessTemplates(object sender, DoWorkEventArgs e)
 	{
-		NaWierszach(sender as WorkerPasek, (_s, _id) => _s.ProcessTemplate(_id));
+		NaWierszach(sender as WorkerPasek, (sesja, id) => sesja.ProcessTemplate(id));
 	}
 
 	public static void ChangeProperty(object sender, DoWorkEventArgs e)
 	{
-		WorkerPasek _w = sender as WorkerPasek;
-		ChangeKind _k = (ChangeKind)_w.ListaObiektow[1];
-		int _wart = Convert.ToInt32(_w.ListaObiektow[2]);
-		bool _fl = (bool)_w.ListaObiektow[3];
+		WorkerPasek worker = sender as WorkerPasek;
+		ChangeKind rodzaj = (ChangeKind)worker.ListaObiektow[1];
+		int wartosc = Convert.ToInt32(worker.ListaObiektow[2]);
+		bool wlacz = (bool)worker.ListaObiektow[3];
 		// nie wybrano grupy (-1) / cechy (0)
-		if (_k != ChangeKind.SklepInternet && _wart < (_k == ChangeKind.GrupaDodaj ? 0 : 1))
+		if (rodzaj != ChangeKind.SklepInternet && wartosc < (rodzaj == ChangeKind.GrupaDodaj ? 0 : 1))
 			return;
-		NaWierszach(_w, (_s, _id) =>
+		NaWierszach(worker, (sesja, id) =>
 		{
-			switch (_k)
+			switch (rodzaj)
 			{
 				case ChangeKind.GrupaDodaj:
-					_s.SetGroup(_id, _wart);
+					sesja.SetGroup(id, wartosc);
 					break;
 				case ChangeKind.CechaDodaj:
-					_s.AddFeature(_id, _wart);
+					sesja.AddFeature(id, wartosc);
 					break;
 				case ChangeKind.CechaUsun:
-					_s.RemoveFeature(_id, _wart);
+					sesja.RemoveFeature(id, wartosc);
 					break;
 				case ChangeKind.SklepInternet:
-					_s.SetInternetShop(_id, _fl);
+					sesja.SetInternetShop(id, wlacz);
 					break;
 			}
 		});
 	}
 
 	/// <summary>Zmiana w systemie ERP dla każdego wiersza z listy okna postępu; błąd wiersza nie przerywa pracy</summary>
-	static void NaWierszach(WorkerPasek _w, Action<ErpSession, int> _zmiana)
+	static void NaWierszach(WorkerPasek worker, Action<ErpSession, int> zmiana)
 	{
-		DataRow[] _ca = _w.ListaObiektow[0] as DataRow[];
-		ErpSession _s = Connect();
-		if (_s == null)
+		DataRow[] wiersze = worker.ListaObiektow[0] as DataRow[];
+		ErpSession sesja = Connect();
+		if (sesja == null)
 			return;
-		for (int _i = 0; _i < _ca.Length; _i++)
+		for (int i = 0; i < wiersze.Length; i++)
 		{
 			try
 			{
-				_w.ReportProgress(_i * 100 / _ca.Length, (_i + 1) + " / " + _ca.Length);
-				_zmiana(_s, (int)_ca[_i][ResourceStrings.Get(809373354)]);
+				worker.ReportProgress(i * 100 / wiersze.Length, (i + 1) + " / " + wiersze.Length);
+				zmiana(sesja, (int)wiersze[i][ResourceStrings.Get(809373354)]);
 			}
 			catch (Exception ex)
 			{
 				MsgU.ErrorSfera(ex);
 			}
 		}
-		_w.ReportProgress(100, _ca.Length + " / " + _ca.Length);
+		worker.ReportProgress(100, wiersze.Length + " / " + wiersze.Length);
 	}
 }

@@ -110,10 +110,10 @@ namespace Pelmeto.Utils
 
         private void btnKatalog_Click(object sender, EventArgs e)
         {
-            using (FolderBrowserDialog _d = new FolderBrowserDialog { SelectedPath = txtKatalog.Text })
+            using (FolderBrowserDialog dialog = new FolderBrowserDialog { SelectedPath = txtKatalog.Text })
             {
-                if (_d.ShowDialog(this) == DialogResult.OK)
-                    txtKatalog.Text = _d.SelectedPath;
+                if (dialog.ShowDialog(this) == DialogResult.OK)
+                    txtKatalog.Text = dialog.SelectedPath;
             }
         }
 
@@ -139,16 +139,16 @@ namespace Pelmeto.Utils
                 return;
             try
             {
-                using (RegistryKey _k = Application.UserAppDataRegistry.OpenSubKey(klucz))
+                using (RegistryKey rejestr = Application.UserAppDataRegistry.OpenSubKey(klucz))
                 {
-                    if (_k == null)
+                    if (rejestr == null)
                         return;
-                    SposobDruku _s = (SposobDruku)(int)_k.GetValue("SposobDruku", 1);
-                    rbPodglad.Checked = _s == SposobDruku.Podglad;
-                    rbPlik.Checked = _s == SposobDruku.PlikPdf && pokazPlik;
+                    SposobDruku sposob = (SposobDruku)(int)rejestr.GetValue("SposobDruku", 1);
+                    rbPodglad.Checked = sposob == SposobDruku.Podglad;
+                    rbPlik.Checked = sposob == SposobDruku.PlikPdf && pokazPlik;
                     if (txtKatalog.Text.Length == 0)
-                        txtKatalog.Text = (string)_k.GetValue("Katalog", string.Empty);
-                    chkNiePytaj.Checked = (int)_k.GetValue("NiePytaj", 0) == 1;
+                        txtKatalog.Text = (string)rejestr.GetValue("Katalog", string.Empty);
+                    chkNiePytaj.Checked = (int)rejestr.GetValue("NiePytaj", 0) == 1;
                 }
             }
             catch (Exception ex)
@@ -163,11 +163,11 @@ namespace Pelmeto.Utils
                 return;
             try
             {
-                using (RegistryKey _k = Application.UserAppDataRegistry.CreateSubKey(klucz))
+                using (RegistryKey rejestr = Application.UserAppDataRegistry.CreateSubKey(klucz))
                 {
-                    _k.SetValue("SposobDruku", (int)SposobDruku);
-                    _k.SetValue("Katalog", Katalog);
-                    _k.SetValue("NiePytaj", NiePytaj ? 1 : 0);
+                    rejestr.SetValue("SposobDruku", (int)SposobDruku);
+                    rejestr.SetValue("Katalog", Katalog);
+                    rejestr.SetValue("NiePytaj", NiePytaj ? 1 : 0);
                 }
             }
             catch (Exception ex)

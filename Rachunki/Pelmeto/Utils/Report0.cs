@@ -72,11 +72,11 @@ namespace Pelmeto.Utils
         /// </summary>
         public static void Drukowanie(XtraReport report, SposobDruku sposob, string katalog, string nazwa, bool wyborDrukarki, IWin32Window owner)
         {
-            Control _c = owner as Control;
-            if (sposob != SposobDruku.PlikPdf && _c != null && _c.InvokeRequired)
+            Control okno = owner as Control;
+            if (sposob != SposobDruku.PlikPdf && okno != null && okno.InvokeRequired)
             {
                 // wywołanie z wątku roboczego: okna tylko w wątku okna głównego
-                _c.Invoke(new Action(() => Drukowanie(report, sposob, katalog, nazwa, wyborDrukarki, owner)));
+                okno.Invoke(new Action(() => Drukowanie(report, sposob, katalog, nazwa, wyborDrukarki, owner)));
                 return;
             }
             switch (sposob)
@@ -91,8 +91,8 @@ namespace Pelmeto.Utils
                     report.ShowPreviewDialog(owner);
                     break;
                 default:
-                    foreach (char _z in Path.GetInvalidFileNameChars())
-                        nazwa = nazwa.Replace(_z, '_');
+                    foreach (char znak in Path.GetInvalidFileNameChars())
+                        nazwa = nazwa.Replace(znak, '_');
                     report.ExportToPdf(Path.Combine(katalog ?? string.Empty, (nazwa.Length > 0 ? nazwa : "Raport") + ".pdf"));
                     break;
             }
