@@ -98,22 +98,22 @@ public sealed partial class MainForm : FrmStandart {
         case eTabl.Zzzqa_Ama_ZlecProdItem:
           break;
         case eTabl.Zzzqa_Anz_SzablonyKont:
-          ((DXSubMenuItem)e.Menu).Items.Insert(0, new DXMenuItem(("Rozwiń wszystkie podkontrahentów"), new EventHandler(EnableInternetShop)));
-          ((DXSubMenuItem)e.Menu).Items.Insert(0, new DXMenuItem(("Rozwiń wszystkie kontrahentów"), new EventHandler(OpenDocument)));
+          ((DXSubMenuItem)e.Menu).Items.Insert(0, new DXMenuItem("Rozwiń wszystkie podkontrahentów", new EventHandler(EnableInternetShop)));
+          ((DXSubMenuItem)e.Menu).Items.Insert(0, new DXMenuItem("Rozwiń wszystkie kontrahentów", new EventHandler(OpenDocument)));
           ((DXSubMenuItem)e.Menu).Items.Add(new DXMenuItem("Dodaj do grupy", (s, a) => AddToGroup(s, null)));
           ((DXSubMenuItem)e.Menu).Items.Add(new DXMenuItem("Dodaj cechę", (s, a) => AddCharacteristic(s, null)));
           ((DXSubMenuItem)e.Menu).Items.Add(new DXMenuItem("Usuń cechę", (s, a) => RemoveCharacteristic(s, null)));
           break;
         case eTabl.Zest_Rfz_RejestrFaktur:
-          ((DXSubMenuItem)e.Menu).Items.Insert(0, new DXMenuItem(("Faktury w całości"), new EventHandler(ShowInvoices), (Image)ImageResources.InvoiceImage()));
-          ((DXSubMenuItem)e.Menu).Items.Insert(0, new DXMenuItem(("Faktury korygujące"), new EventHandler(DeleteTemplate), (Image)ImageResources.CorrectionImage()));
+          ((DXSubMenuItem)e.Menu).Items.Insert(0, new DXMenuItem("Faktury w całości", new EventHandler(ShowInvoices), ImageResources.InvoiceImage()));
+          ((DXSubMenuItem)e.Menu).Items.Insert(0, new DXMenuItem("Faktury korygujące", new EventHandler(DeleteTemplate), ImageResources.CorrectionImage()));
           break;
         case eTabl.Zzzqa_Ama_UstUslug:
-          ((DXSubMenuItem)e.Menu).Items.Insert(0, new DXMenuItem(("Faktury w całości"), new EventHandler(ShowInvoices), (Image)ImageResources.InvoiceImage()));
-          ((DXSubMenuItem)e.Menu).Items.Insert(0, new DXMenuItem(("Faktury korygujące"), new EventHandler(DeleteTemplate), (Image)ImageResources.CorrectionImage()));
+          ((DXSubMenuItem)e.Menu).Items.Insert(0, new DXMenuItem("Faktury w całości", new EventHandler(ShowInvoices), ImageResources.InvoiceImage()));
+          ((DXSubMenuItem)e.Menu).Items.Insert(0, new DXMenuItem("Faktury korygujące", new EventHandler(DeleteTemplate), ImageResources.CorrectionImage()));
           break;
         case eTabl.Zzzqa_Ama_WydanieZewn:
-          ((DXSubMenuItem)e.Menu).Items.Insert(0, new DXMenuItem(("Faktury w całości"), new EventHandler(ShowInvoices), (Image)ImageResources.InvoiceImage()));
+          ((DXSubMenuItem)e.Menu).Items.Insert(0, new DXMenuItem("Faktury w całości", new EventHandler(ShowInvoices), ImageResources.InvoiceImage()));
           break;
         }
       }
@@ -202,10 +202,10 @@ public sealed partial class MainForm : FrmStandart {
   /// </summary>
   private void UpdatePreviewImage() {
     switch (currentTable) {
-    case eTabl.Zzzqa_Anz_SzablonyKont: this.PreviewPicture.Image = (Image)ImageResources.TemplatesImage(); break;
-    case eTabl.Zest_Rfz_RejestrFaktur: this.PreviewPicture.Image = (Image)ImageResources.ResultsImage(); break;
-    case eTabl.Zzzqa_Ama_WydanieZewn: this.PreviewPicture.Image = (Image)ImageResources.ResultsImage(); break;
-    case eTabl.Zzzqa_Ama_Dziennik: this.PreviewPicture.Image = (Image)ImageResources.ServicesImage(); break;
+    case eTabl.Zzzqa_Anz_SzablonyKont: this.PreviewPicture.Image = ImageResources.TemplatesImage(); break;
+    case eTabl.Zest_Rfz_RejestrFaktur: this.PreviewPicture.Image = ImageResources.ResultsImage(); break;
+    case eTabl.Zzzqa_Ama_WydanieZewn: this.PreviewPicture.Image = ImageResources.ResultsImage(); break;
+    case eTabl.Zzzqa_Ama_Dziennik: this.PreviewPicture.Image = ImageResources.ServicesImage(); break;
     default:
       this.PreviewPicture.Image = null;
       this.HelpProvider.SetHelpKeyword(this, string.Empty);

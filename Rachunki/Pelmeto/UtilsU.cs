@@ -20,10 +20,7 @@ namespace Pelmeto
         {
             // Throws FormatException on malformed Base64 and ArgumentNullException on null.
             byte[] todecode_byte = Convert.FromBase64String(encodedData);
-            string Base64_decode = System.Text.Encoding.UTF8.GetString(todecode_byte);
-            string result = Base64_decode;
-
-            return result;
+            return System.Text.Encoding.UTF8.GetString(todecode_byte);
         }
 
 
